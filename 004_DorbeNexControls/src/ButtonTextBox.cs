@@ -1,0 +1,49 @@
+using System.Windows.Forms;
+using System.Drawing;
+using System;
+using System.ComponentModel;
+
+namespace DorbeNex.Controls
+{
+  /// <summary>
+  /// The toolbox shows the stock TextBox icon for this control.
+  /// </summary>
+  [Description("带按钮的TextBox")]
+  [ToolboxBitmap(typeof (TextBox))]
+  public class ButtonTextBox : MTextBox
+  {
+    private IContainer components;
+    internal Button ExpandButtonControl;
+    internal ExpandButtonStyle ExpandStyle;
+    internal EventHandler ExClickHandler;
+
+    /// <summary>
+    /// ExpandButton is left out of designer code while it equals text.
+    /// </summary>
+    [Category("自定义")]
+    [Description("设定或获取扩展按钮的样式")]
+    [DefaultValue(ExpandButtonStyle.text)]
+    public ButtonTextBox.ExpandButtonStyle ExpandButton
+    {
+      get => this.ExpandStyle;
+      set
+      {
+        this.ExpandStyle = value;
+      }
+    }
+
+    [Description("扩展按钮点击事件")]
+    [Category("自定义")]
+    public event EventHandler ExClick;
+
+    /// <summary>
+    /// Styles for the attached button, with text as the designer default.
+    /// </summary>
+    public enum ExpandButtonStyle
+    {
+      none,
+      text,
+      image,
+    }
+  }
+}

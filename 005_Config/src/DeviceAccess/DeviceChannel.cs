@@ -1,0 +1,378 @@
+using System;
+using System.Text;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.IO;
+
+namespace DeviceAccess
+{
+    /// <summary>
+    /// Wraps one HID device path. Feature reports go through HidD_Get/SetFeature, input reports
+    /// through an overlapped ReadFile, and output reports through a synchronous WriteFile. Every
+    /// I/O method opens the device on demand and logs its outcome through CommandQueueStore.
+    /// </summary>
+    class DeviceChannel : IDisposable
+    {
+        #region - Dispose -
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Exceptions are swallowed so Dispose never throws. The event handle is closed before the
+        /// device handle.
+        /// </summary>
+        protected virtual void Dispose(bool disposing)
+        {
+            try
+            {
+                HidDeviceInterop.NativeMethods.CloseHandle(eventHandle);
+                Close();
+            }
+            catch (Exception)
+            {
+            }
+        }
+        #endregion
+
+        #region - OpenFile -
+        private uint inputReportLength;
+        private uint outputReportLength;
+        private uint featureReportLength;
+
+        private IntPtr deviceHandle;
+
+        private string devicePath;
+        private long timeout;
+        private e4r5xio368L8OOf9aX.AccessMode status;
+        private byte[] commandBlock;
+        private Registers.TaskRegisters registers;
+        private System.Threading.NativeOverlapped overlapped;
+        private IntPtr eventHandle;
+
+        /// <summary>
+        /// The second argument is only stored and returned through Timeout. The event is auto-reset
+        /// and starts unsignaled, so each wait consumes one completion.
+        /// </summary>
+        public DeviceChannel(String lpFilename, long size)
+        {
+            deviceHandle = HidDeviceInterop.NativeMethods.InvalidHandle;
+            commandBlock = new byte[8];
+            registers = new Registers.TaskRegisters();
+
+            overlapped = new NativeOverlapped();
+            eventHandle = Native.NativeMethods.CreateEvent(IntPtr.Zero, false, false, "");
+
+            devicePath = lpFilename;
+            timeout = size;
+
+            // The device is not a seekable file, so the overlapped offset stays zero. The read
+            // completion is signalled through eventHandle.
+            overlapped.OffsetLow = 0;
+            overlapped.OffsetHigh = 0;
+            overlapped.EventHandle = eventHandle;
+        }
+
+        /// <summary>
+        /// Returns 0 on success, 1 if CreateFile failed and 2 if the preparsed data was
+        /// unavailable. Close runs first so reopening does not leak the previous handle.
+        /// </summary>
+        public long Open()
+        {
+            Close();
+            // GENERIC_READ | GENERIC_WRITE, shared read/write, OPEN_EXISTING.
+            deviceHandle = HidDeviceInterop.NativeMethods.CreateFile(devicePath, 0xC0000000, 3, IntPtr.Zero, 3, 0, IntPtr.Zero);
+            if (deviceHandle == HidDeviceInterop.NativeMethods.InvalidHandle)
+            {
+                status = e4r5xio368L8OOf9aX.AccessMode.None;
+                CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.OpenFailed);
+                return 1;
+            }
+
+            IntPtr lpBuffer;
+            if (!HidDeviceInterop.NativeMethods.HidD_GetPreparsedData(deviceHandle, out lpBuffer))
+            {
+                return 2;
+            }
+            try
+            {
+                HidDeviceInterop.NativeMethods.HidCapabilities FileInfo;
+                // HID report lengths include the leading report ID byte. They stay zero until this
+                // succeeds.
+                HidDeviceInterop.NativeMethods.HidP_GetCaps(lpBuffer, out FileInfo);
+                inputReportLength = (uint)FileInfo.InputReportByteLength;
+                outputReportLength = (uint)FileInfo.OutputReportByteLength;
+                featureReportLength = (uint)FileInfo.FeatureReportByteLength;
+            }
+            catch (System.Exception ex)
+            {
+                ApplicationException ex2 = new ApplicationException(
+                    eYvdntANSUVW3FPbiBT.IntegrityGuard.GetString(8) + System.Runtime.InteropServices.Marshal.GetLastWin32Error(), ex);
+                throw ex2;
+            }
+            finally
+            {
+                // Runs even when HidP_GetCaps throws, so the preparsed data is always released.
+                HidDeviceInterop.NativeMethods.HidD_FreePreparsedData(ref lpBuffer);
+            }
+
+            status = e4r5xio368L8OOf9aX.AccessMode.ReadWrite;
+            CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.Success);
+            return 0;
+        }
+
+        /// <summary>
+        /// Resetting to InvalidHandle makes repeated calls harmless and makes IsOpen report false.
+        /// </summary>
+        public long Close()
+        {
+            if (deviceHandle != HidDeviceInterop.NativeMethods.InvalidHandle)
+            {
+                HidDeviceInterop.NativeMethods.CloseHandle(deviceHandle);
+                deviceHandle = HidDeviceInterop.NativeMethods.InvalidHandle;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Returns the feature report without its report ID byte. "no" must already hold at least
+        /// DataLength - 1 bytes and is then trimmed to exactly that size. For example, DataLength
+        /// 65 gives 64 payload bytes. The 256-byte buffer assumes DataLength is at most 256.
+        /// </summary>
+        public long ReceiveData(ref byte[] no)
+        {
+            if (0 != EnsureOpen())
+            {
+                CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.DeviceNotOpen);
+                return 1;
+            }
+
+            byte[] buf = new byte[256];
+
+            for (int i = 0; i < 256; i++)
+            {
+                buf[i] = 0;
+            }
+
+            if (HidDeviceInterop.NativeMethods.ErrorState == HidDeviceInterop.NativeMethods.HidD_GetFeature(deviceHandle, buf, DataLength))
+            {
+                CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.GetFeatureFailed);
+                return 2;
+            }
+
+            for (int i = 0; i < DataLength - 1; i++)
+            {
+                no[i] = buf[i + 1];
+            }
+            Array.Resize<byte>(ref no, (int)DataLength - 1);
+            CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.Success);
+            return 0;
+        }
+
+        /// <summary>
+        /// Byte 0 is sent as report ID 0, followed by DataLength - 1 bytes taken from "no". "no"
+        /// must be at least that long.
+        /// </summary>
+        public long SendData(byte[] no)
+        {
+            if (0 != EnsureOpen())
+            {
+                CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.DeviceNotOpen);
+                return 1;
+            }
+            byte[] buffer = new byte[256];
+
+            for (int index = 0; index < 256; index++)
+            {
+                buffer[index] = 0;
+            }
+            buffer[0] = 0;
+            for (int index = 0; index < DataLength - 1; index++)
+            {
+                buffer[index + 1] = no[index];
+            }
+            int result = HidDeviceInterop.NativeMethods.HidD_SetFeature(deviceHandle, buffer, DataLength);
+            if (HidDeviceInterop.NativeMethods.ErrorState == result)
+            {
+                CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.SetFeatureFailed);
+                return 2;
+            }
+
+            CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.Success);
+            return 0;
+        }
+
+        /// <summary>
+        /// Returns 0 when data was read, 1 on timeout and 2 if the wait failed. On success,
+        /// InputLength - 1 bytes are copied into "no", skipping the report ID.
+        /// </summary>
+        public long ExecuteCommand(byte[] no, int timeoutMilliseconds)
+        {
+            if (0 != EnsureOpen())
+            {
+                CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.DeviceNotOpen);
+                return 1;
+            }
+            IntPtr lpInBuffer = IntPtr.Zero;
+            IntPtr lpOverlapped = IntPtr.Zero;
+            int lpBytesReturned = 0;
+            int waitResult = 0;
+            long returned = 0;
+
+            lpInBuffer = System.Runtime.InteropServices.Marshal.AllocHGlobal((int)InputLength);
+            // The OVERLAPPED is copied into unmanaged memory so the kernel has a fixed address to
+            // complete into. It carries eventHandle.
+            lpOverlapped = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(overlapped));
+
+            System.Runtime.InteropServices.Marshal.StructureToPtr(overlapped, lpOverlapped, false);
+            bool readCompleted = Native.NativeMethods.ReadFile(deviceHandle, lpInBuffer, (int)InputLength, ref lpBytesReturned, lpOverlapped);
+
+            if (!readCompleted)
+            {
+                waitResult = Native.NativeMethods.WaitForSingleObject(eventHandle, timeoutMilliseconds);
+                // 0 is WAIT_OBJECT_0, meaning the event was signalled. 258 is WAIT_TIMEOUT.
+                switch (waitResult)
+                {
+                    case 0:
+                        returned = 0;
+                        Native.NativeMethods.GetOverlappedResult(deviceHandle, lpOverlapped, ref lpBytesReturned, false);
+                        break;
+
+                    case 258:
+                        // Cancels the pending read before the unmanaged buffers are freed below.
+                        Native.NativeMethods.CancelIo(deviceHandle);
+                        returned = 1;
+                        CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.ReadTimeout);
+                        break;
+
+                    default:
+                        Native.NativeMethods.CancelIo(deviceHandle);
+                        returned = 2;
+                        CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.ReadFailed);
+                        break;
+                }
+            }
+
+            if (returned == 0)
+            {
+                // The extra element lets index 1 onward supply InputLength - 1 bytes.
+                byte[] buftmp = new byte[lpBytesReturned + 1];
+                System.Runtime.InteropServices.Marshal.Copy(lpInBuffer, buftmp, 0, lpBytesReturned);
+                System.Array.Copy(buftmp, 1, no, 0, (int)InputLength - 1);
+            }
+
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(lpInBuffer);
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(lpOverlapped);
+            CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.Success);
+            return returned;
+        }
+
+        /// <summary>
+        /// Byte 0 of the output report stays 0 as the report ID. OutputLength - 1 bytes are taken
+        /// from "no", so it must be at least that long.
+        /// </summary>
+        public long WriteBuffer(byte[] no, long length)
+        {
+            if (0 != EnsureOpen())
+            {
+                CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.DeviceNotOpen);
+                return 1;
+            }
+            byte[] outputBuffer = new byte[OutputLength];
+
+            System.Array.Copy(no, 0, outputBuffer, 1, OutputLength - 1);
+            int bytesWritten = 0;
+            bool res = Native.NativeMethods.WriteFile(deviceHandle, outputBuffer, outputBuffer.Length, ref bytesWritten, IntPtr.Zero);
+            if (res != true)
+            {
+                CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.WriteFailed);
+                return 1;
+            }
+
+            CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.Success);
+            return 0;
+        }
+
+        private bool IsOpen()
+        {
+            return deviceHandle != HidDeviceInterop.NativeMethods.InvalidHandle;
+        }
+
+        /// <summary>
+        /// Returns 0 if the handle is open or could be opened, otherwise 1.
+        /// </summary>
+        private long EnsureOpen()
+        {
+            if (!IsOpen() && 0 != Open())
+                return 1;
+            return 0;
+        }
+
+        public void SetRegisters(int features, int sectorCount, int command, int lbaLow)
+        {
+            registers.Features = features;
+            registers.SectorCount = sectorCount;
+            registers.Command = command;
+            registers.LbaLow = lbaLow;
+        }
+
+        public void GetRegisters(ref int features, ref int sectorCount, ref int command, ref int lbaLow)
+        {
+            features = registers.Features;
+            sectorCount = registers.SectorCount;
+            command = registers.Command;
+            lbaLow = registers.LbaLow;
+        }
+
+        /// <summary>
+        /// Copies exactly 8 bytes, so "no" must hold at least 8.
+        /// </summary>
+        public void SetCommandBlock(byte[] no)
+        {
+            System.Array.Copy(no, commandBlock, commandBlock.Length);
+        }
+
+        /// <summary>
+        /// These lengths are zero until Open has read the HID capabilities.
+        /// </summary>
+        public uint OutputLength
+        {
+            get { return outputReportLength; }
+        }
+
+        public uint InputLength
+        {
+            get { return inputReportLength; }
+        }
+
+        public uint DataLength
+        {
+            get { return featureReportLength; }
+        }
+
+        public string DevicePath
+        {
+            get { return devicePath; }
+            set { devicePath = value; }
+        }
+
+        public long Timeout
+        {
+            get { return timeout; }
+        }
+
+        public byte[] CommandBlock
+        {
+            get { return commandBlock; }
+        }
+
+        public e4r5xio368L8OOf9aX.AccessMode Status
+        {
+            get { return status; }
+            set { status = value; }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,232 @@
+namespace DeviceIo {
+    using System;
+    using System.Runtime.InteropServices;
+    using System.Collections.Generic;
+    using System.Threading;
+
+    using CommandQueue;
+    using eg5s8I3D6Q8xeTIIDT;
+    using DeviceAccess;
+    using e4r5xio368L8OOf9aX;
+    using HidDeviceInterop;
+    using eYvdntANSUVW3FPbiBT;
+
+    internal class DeviceSession {
+
+        private List<DeviceChannel> channels;
+
+        public long FindRecords(uint vendorId, uint productId, out long[] deviceIds) {
+            string devicePath = string.Empty;
+            string filter = string.Format(IntegrityGuard.GetString(104), vendorId, productId);
+
+            Guid hidGuid = NativeMethods.GetHidGuid();
+            // open all present devices of this guid (DIGCF_PRESENT | DIGCF_DEVICEINTERFACE)
+            IntPtr deviceInfoSet = NativeMethods.SetupDiGetClassDevs(ref hidGuid, null, IntPtr.Zero, 18u);
+
+            try {
+                // remove all the existing hid devices in the list
+                ClearRecords();
+                channels.Clear();
+                // loop through the hid devices and keep those whose path matches
+                NativeMethods.DeviceInterfaceData interfaceData;
+                interfaceData = new NativeMethods.DeviceInterfaceData();
+                interfaceData.CbSize = Marshal.SizeOf(interfaceData);
+
+                int index = 0;
+                long nextId = Environment.TickCount;
+                while (NativeMethods.SetupDiEnumDeviceInterfaces(deviceInfoSet, 0, ref hidGuid, (uint)index, ref interfaceData)) {
+                    devicePath = GetDevicePath(deviceInfoSet, ref interfaceData);
+                    if (devicePath.IndexOf(filter) >= 0) {
+                        DeviceChannel channel = new DeviceChannel(devicePath, nextId++);
+                        channels.Add(channel);
+                    }
+                    index++;
+                }
+            } catch (Exception ex) {
+                ApplicationException error = new ApplicationException(IntegrityGuard.GetString(150) + Marshal.GetLastWin32Error(), ex);
+                throw error;
+            } finally {
+                NativeMethods.SetupDiDestroyDeviceInfoList(deviceInfoSet);
+            }
+            deviceIds = null;
+            if (channels.Count > 0) {
+                deviceIds = new long[channels.Count];
+                int position = 0;
+                foreach (DeviceChannel record in channels) {
+                    deviceIds[position++] = record.Timeout();
+                }
+            }
+            return channels.Count;
+        }
+
+        public void RemoveRecord(long deviceId) {
+            DeviceChannel channel = FindChannel(deviceId);
+            if (null == channel) {
+                return;
+            }
+            channel.Close();
+            channels.Remove(channel);
+        }
+
+        public long ClearRecords() {
+            foreach (DeviceChannel channel in channels) {
+                channel.Close();
+            }
+            channels.Clear();
+            return 0;
+        }
+
+        public long ExchangeData(long deviceId, byte[] request, ref byte[] response, int delay) {
+            DeviceChannel channel = FindChannel(deviceId);
+
+            if (null == channel) {
+                CommandQueueStore.ProcessCommand(LogCode.DeviceNotFound);
+                return 1;
+            }
+            if (0 != channel.SendData(request)) {
+                CommandQueueStore.ProcessCommand(LogCode.SendFailed);
+                return 1;
+            }
+
+            if (delay > 0) {
+                // wait some time for target react write action
+                Thread.Sleep(delay);
+            }
+
+            if (0 != channel.ReceiveData(ref response)) {
+                CommandQueueStore.ProcessCommand(LogCode.ReceiveFailed);
+                return 2;
+            }
+
+            CommandQueueStore.ProcessCommand(LogCode.Success);
+            return 0;
+        }
+
+        public long SendData(long deviceId, byte[] buffer, byte[] command, int timeout) {
+            DeviceChannel channel = FindChannel(deviceId);
+
+            if (null == channel) {
+                // Device not found, Please check !
+                CommandQueueStore.ProcessCommand(LogCode.DeviceNotFound);
+                return 1;
+            }
+
+            if (0 != channel.WriteBuffer(buffer, timeout)) {
+                CommandQueueStore.ProcessCommand(LogCode.WriteBufferFailed);
+                return 2;
+            }
+
+            if (0 != channel.ExecuteCommand(command, timeout)) {
+                CommandQueueStore.ProcessCommand(LogCode.ExecuteCommandFailed);
+                return 3;
+            }
+
+            CommandQueueStore.ProcessCommand(LogCode.Success);
+            return 0;
+        }
+
+        public long SetParameters(long deviceId, int first, int second, int third, int fourth) {
+            DeviceChannel channel = FindChannel(deviceId);
+
+            if (null == channel) {
+                // Device not found, Please check !
+                return 1;
+            }
+            channel.SetRegisters(first, second, third, fourth);
+            return 0;
+        }
+
+        public long GetParameters(long deviceId, ref int first, ref int second, ref int third, ref int fourth) {
+            DeviceChannel channel = FindChannel(deviceId);
+
+            if (null == channel) {
+                // Device not found, Please check !
+                return 1;
+            }
+
+            channel.GetRegisters(ref first, ref second, ref third, ref fourth);
+            return 0;
+        }
+
+        public long SetPayload(long deviceId, byte[] payload) {
+            DeviceChannel channel = FindChannel(deviceId);
+
+            if (null == channel) {
+                // Device not found, Please check !
+                return 1;
+            }
+            channel.SetCommandBlock(payload);
+            return 0;
+        }
+
+        public byte[] GetPayload(long deviceId) {
+            DeviceChannel channel = FindChannel(deviceId);
+            if (null == channel) {
+                // Device not found, Please check !
+                return null;
+            }
+            return channel.CommandBlock();
+        }
+
+        public long SetAccessMode(long deviceId, AccessMode mode) {
+            DeviceChannel channel = FindChannel(deviceId);
+
+            if (null == channel) {
+                // Device not found, Please check !
+                return 1;
+            }
+            channel.Status(mode);
+            return 0;
+        }
+
+        public long ValidateAccessMode(long deviceId, AccessMode mode) {
+            DeviceChannel channel = FindChannel(deviceId);
+
+            if (null == channel) {
+                // Device not found, Please check !
+                return 1;
+            }
+
+            if (mode > channel.Status()) {
+                return 2;
+            }
+            return 0;
+        }
+
+        private string GetDevicePath(IntPtr deviceInfoSet, ref NativeMethods.DeviceInterfaceData interfaceData) {
+            // 4 bytes size
+            uint requiredSize = 0;
+            if (!NativeMethods.SetupDiGetDeviceInterfaceDetail(deviceInfoSet, ref interfaceData, IntPtr.Zero, 0, ref requiredSize, IntPtr.Zero)) {
+                NativeMethods.DeviceInterfaceDetail detail;
+                detail = new NativeMethods.DeviceInterfaceDetail();
+                if (IntPtr.Size == 8) {
+                    detail.CbSize = 8;
+                } else {
+                    detail.CbSize = 5;
+                }
+
+                if (NativeMethods.SetupDiGetDeviceInterfaceDetail(deviceInfoSet, ref interfaceData, ref detail, requiredSize, ref requiredSize, IntPtr.Zero)) {
+                    return detail.DevicePath;
+                }
+            }
+            return null;
+        }
+
+        private DeviceChannel FindChannel(long deviceId) {
+            if (0 == deviceId) {
+                return null;
+            }
+
+            foreach (DeviceChannel channel in channels) {
+                if (channel.Timeout() == deviceId) {
+                    return channel;
+                }
+            }
+            return null;
+        }
+
+        public DeviceSession() {
+            channels = new List<DeviceChannel>();
+        }
+    }
+}

@@ -1,0 +1,4 @@
+namespace eFQX83eZrlEhftI3wl {
+    internal class CodecGuard {
+    }
+}

@@ -1,0 +1,4 @@
+namespace eKTeld1JZbh7SRiMtm {
+    internal class SessionGuard {
+    }
+}
