@@ -53,7 +53,7 @@ namespace DeviceIo {
                 deviceIds = new long[channels.Count];
                 int position = 0;
                 foreach (DeviceChannel record in channels) {
-                    deviceIds[position++] = record.Timeout();
+                    deviceIds[position++] = record.Timeout;
                 }
             }
             return channels.Count;
@@ -165,7 +165,7 @@ namespace DeviceIo {
                 // Device not found, Please check !
                 return null;
             }
-            return channel.CommandBlock();
+            return channel.CommandBlock;
         }
 
         public long SetAccessMode(long deviceId, AccessMode mode) {
@@ -175,7 +175,7 @@ namespace DeviceIo {
                 // Device not found, Please check !
                 return 1;
             }
-            channel.Status(mode);
+            channel.Status = mode;
             return 0;
         }
 
@@ -187,7 +187,7 @@ namespace DeviceIo {
                 return 1;
             }
 
-            if (mode > channel.Status()) {
+            if (mode > channel.Status) {
                 return 2;
             }
             return 0;
@@ -218,7 +218,7 @@ namespace DeviceIo {
             }
 
             foreach (DeviceChannel channel in channels) {
-                if (channel.Timeout() == deviceId) {
+                if (channel.Timeout == deviceId) {
                     return channel;
                 }
             }
