@@ -17,6 +17,17 @@ namespace DorbeNex.Controls
     internal ExpandButtonStyle ExpandStyle;
     internal EventHandler ExClickHandler;
 
+    public ButtonTextBox()
+    {
+      this.ExpandButtonControl = new Button();
+      this.ExpandButtonControl.Dock = DockStyle.Right;
+      this.ExpandButtonControl.Width = 22;
+      this.ExpandButtonControl.Cursor = Cursors.Default;
+      this.ExpandButtonControl.Click += (sender, e) => this.ExClick?.Invoke((object) this, e);
+      this.Controls.Add((Control) this.ExpandButtonControl);
+      this.ExpandButton = ButtonTextBox.ExpandButtonStyle.text;
+    }
+
     /// <summary>
     /// ExpandButton is left out of designer code while it equals text.
     /// </summary>
@@ -29,6 +40,9 @@ namespace DorbeNex.Controls
       set
       {
         this.ExpandStyle = value;
+        this.ExpandButtonControl.Visible = value != ButtonTextBox.ExpandButtonStyle.none;
+        this.ExpandButtonControl.Text = value == ButtonTextBox.ExpandButtonStyle.text ? "..." : "";
+        this.ExpandButtonControl.Image = value == ButtonTextBox.ExpandButtonStyle.image ? (Image) DorbeNex.Controls.T.ImageResources.MenuIcon : (Image) null;
       }
     }
 

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using System;
+using System.ComponentModel;
 using DorbeNex.Controls.Design;
 
 namespace DorbeNex.Controls
@@ -20,6 +21,15 @@ namespace DorbeNex.Controls
         DataGridViewMComboBoxColumn owningColumn = this.OwningColumn as DataGridViewMComboBoxColumn;
         return owningColumn == null ? (object) null : (object) owningColumn.Items[0];
       }
+    }
+
+    /// <summary>
+    /// The text chosen in the editing control stands for the column's item of that text.
+    /// </summary>
+    public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+    {
+      DataGridViewMComboBoxColumn owningColumn = this.OwningColumn as DataGridViewMComboBoxColumn;
+      return (object) owningColumn?.Items.Find(item => item.Text == formattedValue as string);
     }
   }
 }

@@ -15,6 +15,76 @@ namespace DorbeNex.Controls
     [Description("可合并标题和单元格，并带底部汇总行的扩展DataGridView")]
     public class MDataGridView : Control
     {
+        #region 构造
+
+        public MDataGridView()
+        {
+            SpanGrid = new NDataGridView();
+            SpanGrid.Dock = DockStyle.Fill;
+            Controls.Add(SpanGrid);
+            // 转发SpanGrid的事件, sender为本控件
+            SpanGrid.StatisticsChanged += (s, e) => StatisticsChanged?.Invoke(this, e);
+            SpanGrid.CellBeginEdit += (s, e) => CellBeginEdit?.Invoke(this, e);
+            SpanGrid.CellDoubleClick += (s, e) => CellDoubleClick?.Invoke(this, e);
+            SpanGrid.CellEndEdit += (s, e) => CellEndEdit?.Invoke(this, e);
+            SpanGrid.CellEnter += (s, e) => CellEnter?.Invoke(this, e);
+            SpanGrid.CellFormatting += (s, e) => CellFormatting?.Invoke(this, e);
+            SpanGrid.CellLeave += (s, e) => CellLeave?.Invoke(this, e);
+            SpanGrid.CellClick += (s, e) => CellClick?.Invoke(this, e);
+            SpanGrid.CellContentClick += (s, e) => CellContentClick?.Invoke(this, e);
+            SpanGrid.CellContentDoubleClick += (s, e) => CellContentDoubleClick?.Invoke(this, e);
+            SpanGrid.CellMouseEnter += (s, e) => CellMouseEnter?.Invoke(this, e);
+            SpanGrid.CellMouseLeave += (s, e) => CellMouseLeave?.Invoke(this, e);
+            SpanGrid.CellMouseMove += (s, e) => CellMouseMove?.Invoke(this, e);
+            SpanGrid.CellParsing += (s, e) => CellParsing?.Invoke(this, e);
+            SpanGrid.CellContextMenuStripNeeded += (s, e) => CellContextMenuStripNeeded?.Invoke(this, e);
+            SpanGrid.CellStateChanged += (s, e) => CellStateChanged?.Invoke(this, e);
+            SpanGrid.CellToolTipTextNeeded += (s, e) => CellToolTipTextNeeded?.Invoke(this, e);
+            SpanGrid.RowHeaderMouseClick += (s, e) => RowHeaderMouseClick?.Invoke(this, e);
+            SpanGrid.RowHeaderMouseDoubleClick += (s, e) => RowHeaderMouseDoubleClick?.Invoke(this, e);
+            SpanGrid.ColumnHeaderMouseClick += (s, e) => ColumnHeaderMouseClick?.Invoke(this, e);
+            SpanGrid.ColumnHeaderMouseDoubleClick += (s, e) => ColumnHeaderMouseDoubleClick?.Invoke(this, e);
+            SpanGrid.CellMouseClick += (s, e) => CellMouseClick?.Invoke(this, e);
+            SpanGrid.CellMouseDoubleClick += (s, e) => CellMouseDoubleClick?.Invoke(this, e);
+            SpanGrid.CellMouseDown += (s, e) => CellMouseDown?.Invoke(this, e);
+            SpanGrid.CellMouseUp += (s, e) => CellMouseUp?.Invoke(this, e);
+            SpanGrid.CellPainting += (s, e) => CellPainting?.Invoke(this, e);
+            SpanGrid.CellValidated += (s, e) => CellValidated?.Invoke(this, e);
+            SpanGrid.CellValidating += (s, e) => CellValidating?.Invoke(this, e);
+            SpanGrid.CellValueChanged += (s, e) => CellValueChanged?.Invoke(this, e);
+            SpanGrid.ColumnWidthChanged += (s, e) => ColumnWidthChanged?.Invoke(this, e);
+            SpanGrid.CurrentCellChanged += (s, e) => CurrentCellChanged?.Invoke(this, e);
+            SpanGrid.ColumnAdded += (s, e) => ColumnAdded?.Invoke(this, e);
+            SpanGrid.ColumnRemoved += (s, e) => ColumnRemoved?.Invoke(this, e);
+            SpanGrid.ColumnStateChanged += (s, e) => ColumnStateChanged?.Invoke(this, e);
+            SpanGrid.DataBindingComplete += (s, e) => DataBindingComplete?.Invoke(this, e);
+            SpanGrid.DataError += (s, e) => DataError?.Invoke(this, e);
+            SpanGrid.DataMemberChanged += (s, e) => DataMemberChanged?.Invoke(this, e);
+            SpanGrid.DataSourceChanged += (s, e) => DataSourceChanged?.Invoke(this, e);
+            SpanGrid.EditingControlShowing += (s, e) => EditingControlShowing?.Invoke(this, e);
+            SpanGrid.Enter += (s, e) => Enter?.Invoke(this, e);
+            SpanGrid.Leave += (s, e) => Leave?.Invoke(this, e);
+            SpanGrid.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
+            SpanGrid.KeyPress += (s, e) => KeyPress?.Invoke(this, e);
+            SpanGrid.KeyUp += (s, e) => KeyUp?.Invoke(this, e);
+            SpanGrid.RowEnter += (s, e) => RowEnter?.Invoke(this, e);
+            SpanGrid.RowHeightChanged += (s, e) => RowHeightChanged?.Invoke(this, e);
+            SpanGrid.RowLeave += (s, e) => RowLeave?.Invoke(this, e);
+            SpanGrid.RowPostPaint += (s, e) => RowPostPaint?.Invoke(this, e);
+            SpanGrid.RowPrePaint += (s, e) => RowPrePaint?.Invoke(this, e);
+            SpanGrid.RowValidated += (s, e) => RowValidated?.Invoke(this, e);
+            SpanGrid.RowValidating += (s, e) => RowValidating?.Invoke(this, e);
+            SpanGrid.RowsAdded += (s, e) => RowsAdded?.Invoke(this, e);
+            SpanGrid.RowsRemoved += (s, e) => RowsRemoved?.Invoke(this, e);
+            SpanGrid.RowStateChanged += (s, e) => RowStateChanged?.Invoke(this, e);
+            SpanGrid.Scroll += (s, e) => Scroll?.Invoke(this, e);
+            SpanGrid.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, e);
+            SpanGrid.UserAddedRow += (s, e) => UserAddedRow?.Invoke(this, e);
+            SpanGrid.UserDeletedRow += (s, e) => UserDeletedRow?.Invoke(this, e);
+            SpanGrid.UserDeletingRow += (s, e) => UserDeletingRow?.Invoke(this, e);
+        }
+        #endregion
+
         #region 公共属性/方法
 
         /// <summary>

@@ -16,6 +16,33 @@ namespace DorbeNex.Controls
         internal bool _BureauChanged;
         internal EventHandler _bureauChangedEvent;
 
+        public MDatePart()
+        {
+            this.cboDates = new MComboBox();
+            this.dtpStart = new MDateTimePicker();
+            this.lblText = new System.Windows.Forms.Label();
+            this.dtpEnd = new MDateTimePicker();
+            this.cboDates.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboDates.DisplayMember = "Name";
+            this.cboDates.ValueMember = "SID";
+            this.cboDates.Width = 80;
+            this.dtpStart.Format = DateTimePickerFormat.Short;
+            this.dtpStart.Width = 110;
+            this.dtpEnd.Format = DateTimePickerFormat.Short;
+            this.dtpEnd.Width = 110;
+            this.lblText.Text = "至";
+            this.lblText.AutoSize = true;
+            this.lblText.Margin = new Padding(3, 6, 3, 0);
+            this.dtpStart.ValueChanged += (sender, e) => this.DateChanged?.Invoke(this, e);
+            this.dtpEnd.ValueChanged += (sender, e) => this.DateChanged?.Invoke(this, e);
+            FlowLayoutPanel panel = new FlowLayoutPanel();
+            panel.Dock = DockStyle.Fill;
+            panel.WrapContents = false;
+            panel.Controls.AddRange(new Control[] { this.cboDates, this.dtpStart, this.lblText, this.dtpEnd });
+            this.Controls.Add(panel);
+            this.Size = new Size(360, 28);
+        }
+
         [Browsable(false)]
         public string DateStart
         {

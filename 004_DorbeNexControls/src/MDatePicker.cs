@@ -24,5 +24,34 @@ namespace DorbeNex.Controls
         internal const int WM_LBUTTONDOWN = 0x0201;
         internal const int WM_LBUTTONDBLCLK = 0x0203;
         internal DateRangeEventHandler _DateSelectedEvent;
+
+        public MDatePicker()
+        {
+            this._monthCalendar1 = new MonthCalendar();
+            this._monthCalendar1.MaxSelectionCount = 1;
+            this._monthCalendar1.DateSelected += (sender, e) =>
+            {
+                this.Text = e.Start.ToString("yyyy-MM-dd");
+                this._toolStripDropDown1.Close();
+                this.DateSelected?.Invoke(this, e);
+            };
+            this._cal = new ToolStripControlHost(this._monthCalendar1);
+            this._cal.Margin = Padding.Empty;
+            this._toolStripDropDown1 = new ToolStripDropDown();
+            this._toolStripDropDown1.Padding = Padding.Empty;
+            this._toolStripDropDown1.Items.Add(this._cal);
+        }
+
+        /// <summary>
+        /// A left click or double click in the box drops the calendar down below it.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg == WM_LBUTTONDOWN || m.Msg == WM_LBUTTONDBLCLK)
+            {
+                this._toolStripDropDown1.Show(this, new Point(0, this.Height));
+            }
+        }
     }
 }

@@ -62,5 +62,14 @@ namespace DorbeNex.Controls
         internal ControlBorderStyle _ControlBorderStyle = ControlBorderStyle.XPBorder;
         internal Color _LineColor = Color.LightSteelBlue;
         internal System.ComponentModel.IContainer components;
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg == BorderPainter.WM_PAINT)
+            {
+                BorderPainter.Paint(this, this._ControlBorderStyle, this._LineColor);
+            }
+        }
     }
 }

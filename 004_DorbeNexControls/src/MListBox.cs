@@ -37,6 +37,45 @@ namespace DorbeNex.Controls
         private static extern int ReleaseDC(IntPtr hwnd, IntPtr hdc);
         internal bool _IsRight = false;
 
+        public MListBox()
+        {
+            this.DrawMode = DrawMode.OwnerDrawFixed;
+            this.ItemHeight = 20;
+        }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            if (e.Index < 0)
+            {
+                return;
+            }
+            bool selected = (e.State & DrawItemState.Selected) != 0;
+            Color back = selected ? SystemColors.Highlight : (e.Index % 2 == 1 ? this._AlternatingBackColor : this.BackColor);
+            using (SolidBrush brush = new SolidBrush(back))
+            {
+                e.Graphics.FillRectangle(brush, e.Bounds);
+            }
+            int left = e.Bounds.Left + 2;
+            if (this._Icon != null)
+            {
+                int size = e.Bounds.Height - 4;
+                e.Graphics.DrawImage(this._Icon, left, e.Bounds.Top + 2, size, size);
+                left += size + 4;
+            }
+            Rectangle text = new Rectangle(left, e.Bounds.Top, e.Bounds.Right - left, e.Bounds.Height);
+            TextRenderer.DrawText(e.Graphics, this.GetItemText(this.Items[e.Index]), this.Font, text,
+                selected ? SystemColors.HighlightText : this.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg == BorderPainter.WM_PAINT)
+            {
+                BorderPainter.Paint(this, this._ControlBorderStyle, this._LineColor);
+            }
+        }
+
         [Description("列表框中项的图标"), DefaultValue(true), Category("自定义")]
         public Image Icon
         {

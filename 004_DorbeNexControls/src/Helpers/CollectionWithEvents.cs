@@ -42,5 +42,41 @@ namespace DorbeNex.Controls.Helpers
     /// </summary>
     [Browsable(false)]
     public bool IsSuspended => this.SuspendCount != 0;
+
+    protected override void OnClear()
+    {
+      if (!this.IsSuspended)
+        this.Clearing?.Invoke();
+    }
+
+    protected override void OnClearComplete()
+    {
+      if (!this.IsSuspended)
+        this.Cleared?.Invoke();
+    }
+
+    protected override void OnInsert(int index, object value)
+    {
+      if (!this.IsSuspended)
+        this.Inserting?.Invoke(index, value);
+    }
+
+    protected override void OnInsertComplete(int index, object value)
+    {
+      if (!this.IsSuspended)
+        this.Inserted?.Invoke(index, value);
+    }
+
+    protected override void OnRemove(int index, object value)
+    {
+      if (!this.IsSuspended)
+        this.Removing?.Invoke(index, value);
+    }
+
+    protected override void OnRemoveComplete(int index, object value)
+    {
+      if (!this.IsSuspended)
+        this.Removed?.Invoke(index, value);
+    }
   }
 }
