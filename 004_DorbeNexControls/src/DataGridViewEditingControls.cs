@@ -82,15 +82,9 @@ namespace DorbeNex.Controls
 
     public bool RepositionEditingControlOnValueChange => false;
 
-    /// <summary>
-    /// Fills the list with the items of the column being edited.
-    /// </summary>
     public void ApplyCellStyleToEditingControl(DataGridViewCellStyle dataGridViewCellStyle)
     {
       this.Font = dataGridViewCellStyle.Font;
-      this.Items.Clear();
-      if (this.EditingControlDataGridView?.CurrentCell?.OwningColumn is DataGridViewMComboBoxColumn column)
-        this.Items.AddRange(column.Items.ToArray());
     }
 
     public bool EditingControlWantsInputKey(Keys keyData, bool dataGridViewWantsInputKey)

@@ -24,6 +24,23 @@ namespace DorbeNex.Controls
     }
 
     /// <summary>
+    /// The grid's editing control is this cell's own, listing the column's items; the base would
+    /// put a plain TextBox in.
+    /// </summary>
+    public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+    {
+      DataGridViewMComboBoxEditingControl editingControl = (DataGridViewMComboBoxEditingControl) this.DataGridView.EditingControl;
+      DataGridViewMComboBoxColumn owningColumn = this.OwningColumn as DataGridViewMComboBoxColumn;
+      editingControl.EditingControlDataGridView = this.DataGridView;
+      editingControl.ApplyCellStyleToEditingControl(dataGridViewCellStyle);
+      editingControl.Items.Clear();
+      if (owningColumn != null)
+        editingControl.Items.AddRange(owningColumn.Items.ToArray());
+      editingControl.EditingControlFormattedValue = initialFormattedValue;
+      editingControl.EditingControlValueChanged = false;
+    }
+
+    /// <summary>
     /// The text chosen in the editing control stands for the column's item of that text.
     /// </summary>
     public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
