@@ -23,6 +23,13 @@ public class ConfigTests
     }
 
     [Fact]
+    public void ConfigStartsAndAnswersTypedCommands()
+    {
+        string output = UninstallTests.Run("Config.exe", "find\nrelease 1\nquit\n");
+        Assert.Matches(@"rc=0 1 device\(s\): \d+\nrc=1\n$", output.Replace("\r", ""));
+    }
+
+    [Fact]
     public void FindsTheDeviceAndReadsItsNameLabelAndBlocks()
     {
         long id = FindDevice();

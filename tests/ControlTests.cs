@@ -189,6 +189,40 @@ public class ControlTests
     }
 
     [Fact]
+    public void TextTipIsTheGridsToolTip()
+    {
+        var grid = new MDataGridView { TextTip = "stock" };
+        Assert.Equal("stock", grid.SpanGrid.toolTip.GetToolTip(grid.SpanGrid));
+    }
+
+    [Fact]
+    public void DateTimePickerPaintsItsBorderPerStyle()
+    {
+        var picker = new MDateTimePicker { LineColor = Color.Red, Location = new Point(20, 20), Size = new Size(150, 24) };
+        using (Show(picker))
+        {
+            Func<int, int, int> pixel = (x, y) =>
+            {
+                picker.Refresh();
+                Application.DoEvents();
+                using (var bitmap = new Bitmap(picker.Width, picker.Height))
+                {
+                    using (var g = Graphics.FromImage(bitmap))
+                        g.CopyFromScreen(picker.PointToScreen(Point.Empty), Point.Empty, picker.Size);
+                    return bitmap.GetPixel(x, y).ToArgb();
+                }
+            };
+            int red = Color.Red.ToArgb();
+            Assert.Equal(red, pixel(0, 0));
+            picker.ControlBorderStyle = ControlBorderStyle.OnlyBottom;
+            Assert.NotEqual(red, pixel(0, 0));
+            Assert.Equal(red, pixel(10, picker.ClientSize.Height - 1));
+            picker.ControlBorderStyle = ControlBorderStyle.None;
+            Assert.NotEqual(red, pixel(10, picker.ClientSize.Height - 1));
+        }
+    }
+
+    [Fact]
     public void DatePartGivesItsDatesAndRaisesDateChanged()
     {
         var part = new MDatePart();

@@ -6,13 +6,15 @@ public class UninstallTests
 {
     // Runs the built uninstaller under mono with stubs/ first on PATH, as the README starts it,
     // and returns what the msiexec stand-in reported.
-    static string Run(string exe)
+    internal static string Run(string exe, string input = "")
     {
         string stubs = Path.GetFullPath(Path.Combine(Directory.GetCurrentDirectory(), "../../../../stubs"));
-        var psi = new ProcessStartInfo("mono", exe) { UseShellExecute = false, RedirectStandardOutput = true };
+        var psi = new ProcessStartInfo("mono", exe) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true };
         psi.EnvironmentVariables["PATH"] = stubs + ":" + psi.EnvironmentVariables["PATH"];
         using (var p = Process.Start(psi))
         {
+            p.StandardInput.Write(input);
+            p.StandardInput.Close();
             string output = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
             return output;

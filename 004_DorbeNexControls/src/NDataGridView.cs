@@ -44,7 +44,7 @@ namespace DorbeNex.Controls
         private bool isFillBottomSpace = true;
         private bool isDirectnessType;
         private string textTip;
-        private readonly ToolTip toolTip = new ToolTip();
+        internal readonly ToolTip toolTip = new ToolTip();
 
         /// <summary>
         /// 底部统计行的值更改时发生
