@@ -232,7 +232,9 @@ namespace DorbeNex.Controls
         {
             for (int i = 0; i < Rows.Count; i++)
             {
-                if (Rows[i].Frozen != i < frozenRows)
+                // 读行状态不会取消行的共享, 只有需改变的行才取出
+                bool frozen = (Rows.GetRowState(i) & DataGridViewElementStates.Frozen) != 0;
+                if (frozen != i < frozenRows)
                 {
                     Rows[i].Frozen = i < frozenRows;
                 }
