@@ -15,18 +15,3 @@ namespace DorbeNex.Controls.T
         }
     }
 }
-
-namespace DorbeNex.Controls
-{
-    /// <summary>
-    /// Stand-in: the library keeps its theme colours hidden behind MyColor(n). They are not
-    /// decoded here; every call returns 0 (no hidden value). See README.
-    /// </summary>
-    internal static class Program
-    {
-        internal static int MyColor(int index)
-        {
-            return 0;
-        }
-    }
-}
