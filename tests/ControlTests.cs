@@ -40,7 +40,14 @@ public class ControlTests
         box.ExClick += (s, e) => { Assert.Same(box, s); clicks++; };
         box.ExpandButton = ButtonTextBox.ExpandButtonStyle.text;
         using (Show(box))
+        using (var bitmap = new Bitmap(16, 10))
+        {
             box.ExpandButtonControl.PerformClick();
+            // Inside its border the button shows its "..." in dark pixels.
+            using (var g = Graphics.FromImage(bitmap))
+                g.CopyFromScreen(box.ExpandButtonControl.PointToScreen(new Point(3, 3)), Point.Empty, bitmap.Size);
+            Assert.Contains(Enumerable.Range(0, 160), i => bitmap.GetPixel(i % 16, i / 16).GetBrightness() < 0.3f);
+        }
         Assert.Equal(1, clicks);
     }
 
@@ -105,26 +112,41 @@ public class ControlTests
     [Fact]
     public void StatisticsRowSumsFollowEditsAddsAndRemovals()
     {
-        var grid = new MDataGridView { AllowUserToAddRows = false };
+        // As the example builds it: the new row stays, and the grid is shown.
+        var grid = new MDataGridView { Size = new Size(300, 120), AllowUserToAddRows = true };
         grid.Columns.Add("Name", "Name");
         grid.Columns.Add("Qty", "Qty");
         grid.Rows.Add("a", 3);
         grid.Rows.Add("b", "5");
         grid.Rows.Add("c", "n/a");
+        grid.Rows.Add("d", 2);
         int changes = 0;
         grid.StatisticsChanged += (s, e) => changes++;
         grid.StatisticsColumns = new[] { 1 };
-        Assert.Equal(8m, grid.StatisticsCellCollection[1].Value);
-        Assert.Null(grid.StatisticsCellCollection[0].Value);
-        grid[1, 0].Value = 10;
-        Assert.Equal(15m, grid.StatisticsCellCollection[1].Value);
-        grid.Rows.Add("d", 2.5);
-        Assert.Equal(17.5m, grid.StatisticsCellCollection[1].Value);
-        grid.Rows.RemoveAt(1);
-        Assert.Equal(12.5m, grid.StatisticsCellCollection[1].Value);
-        Assert.Equal(4, changes);
-        grid.Rows.Add("e", 0);
-        Assert.Equal(4, changes);
+        using (Show(grid))
+        {
+            Assert.Equal(10m, grid.StatisticsCellCollection[1].Value);
+            Assert.Null(grid.StatisticsCellCollection[0].Value);
+            grid.Columns.Add("Note", "Note");
+            Assert.Equal(10m, grid.StatisticsCellCollection[1].Value);
+            grid[1, 0].Value = 10;
+            Assert.Equal(17m, grid.StatisticsCellCollection[1].Value);
+            grid.Rows.Add("e", 2.5);
+            Assert.Equal(19.5m, grid.StatisticsCellCollection[1].Value);
+            grid.Rows.RemoveAt(1);
+            Assert.Equal(14.5m, grid.StatisticsCellCollection[1].Value);
+            Assert.Equal(4, changes);
+            grid.Rows.Add("f", 0);
+            Assert.Equal(4, changes);
+            // A row the user types into the new row counts once it is committed.
+            grid.SpanGrid.CurrentCell = grid.SpanGrid[1, grid.SpanGrid.NewRowIndex];
+            grid.SpanGrid.BeginEdit(false);
+            grid.SpanGrid.EditingControl.Text = "4";
+            grid.SpanGrid.EndEdit();
+            Assert.Equal(18.5m, grid.StatisticsCellCollection[1].Value);
+            // The summary row lies under the grid, so the last row scrolled to is not covered.
+            Assert.Equal(grid.ClientSize.Height - grid.SpanGrid.RowTemplate.Height, grid.SpanGrid.Bottom);
+        }
     }
 
     [Fact]
@@ -140,6 +162,8 @@ public class ControlTests
         grid.Rows.Add("2");
         grid.Rows.Add("3");
         Assert.Equal(new[] { true, true, false }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Frozen));
+        grid.Rows.RemoveAt(0);
+        Assert.Equal(new[] { true, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Frozen));
         Assert.Equal(new[] { true, true, false }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Frozen));
         grid.FrozenColumns = 0;
         Assert.False(grid.Columns[0].Frozen);
@@ -161,12 +185,13 @@ public class ControlTests
         int height = grid.ColumnHeadersHeight;
         var span = new NDataGridView.SpanInfo("Goods", 1, 2);
         grid.HeaderSpanInfo = new[] { span };
-        Assert.Null(grid.SpanOf(0));
-        Assert.Same(span, grid.SpanOf(2));
         int withSpan = grid.ColumnHeadersHeight;
         grid.SubTitle1 = "Stock";
         Assert.True(withSpan > height);
         Assert.True(grid.ColumnHeadersHeight > withSpan);
+        grid.HeaderSpanInfo = null;
+        grid.SubTitle1 = null;
+        Assert.Equal(height, grid.ColumnHeadersHeight);
     }
 
     [Fact]
@@ -299,6 +324,9 @@ public class ControlTests
         Assert.Contains(typeof(MTabStripItemDesigner).FullName, DesignerOf(typeof(MTabStripItem)));
         strip.Items.RemoveAt(0);
         Assert.Same(second, strip.SelectedItem);
+        strip.Items.Clear();
+        Assert.Empty(strip.Controls);
+        Assert.Null(strip.SelectedItem);
     }
 
     [Fact]

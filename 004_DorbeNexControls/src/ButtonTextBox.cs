@@ -23,6 +23,10 @@ namespace DorbeNex.Controls
       this.ExpandButtonControl.Dock = DockStyle.Right;
       this.ExpandButtonControl.Width = 22;
       this.ExpandButtonControl.Cursor = Cursors.Default;
+      // The button sits in the text box's client area (16 px high at the default font):
+      // it keeps the button colour instead of the text box's, and a small font keeps its "..." inside.
+      this.ExpandButtonControl.BackColor = SystemColors.Control;
+      this.ExpandButtonControl.Font = new Font(this.Font.FontFamily, 6f);
       this.ExpandButtonControl.Click += (sender, e) => this.ExClick?.Invoke((object) this, e);
       this.Controls.Add((Control) this.ExpandButtonControl);
       this.ExpandButton = ButtonTextBox.ExpandButtonStyle.text;

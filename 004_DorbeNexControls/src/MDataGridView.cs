@@ -22,6 +22,11 @@ namespace DorbeNex.Controls
             SpanGrid = new NDataGridView();
             SpanGrid.Dock = DockStyle.Fill;
             Controls.Add(SpanGrid);
+            // 底部汇总行画在SpanGrid之下的一行中, 不遮住最后一行; 表格重绘时一并重绘
+            StatisticsBar = new Panel { Dock = DockStyle.Bottom, Visible = false };
+            StatisticsBar.Paint += (s, e) => SpanGrid.PaintStatisticsRow(e.Graphics, 0);
+            SpanGrid.Paint += (s, e) => StatisticsBar.Invalidate();
+            Controls.Add(StatisticsBar);
             // 转发SpanGrid的事件, sender为本控件
             SpanGrid.StatisticsChanged += (s, e) => StatisticsChanged?.Invoke(this, e);
             SpanGrid.CellBeginEdit += (s, e) => CellBeginEdit?.Invoke(this, e);
@@ -94,7 +99,12 @@ namespace DorbeNex.Controls
         public int[] StatisticsColumns
         {
             get { return SpanGrid.StatisticsColumns; }
-            set { SpanGrid.StatisticsColumns = value; }
+            set
+            {
+                SpanGrid.StatisticsColumns = value;
+                StatisticsBar.Height = SpanGrid.RowTemplate.Height;
+                StatisticsBar.Visible = SpanGrid.StatisticsColumns.Length > 0;
+            }
         }
 
         /// <summary>
@@ -1241,6 +1251,7 @@ namespace DorbeNex.Controls
         /// those members throw NullReferenceException.
         /// </summary>
         internal NDataGridView SpanGrid;
+        internal Panel StatisticsBar;
         internal DataGridView InnerGrid;
         internal VScrollBar VerticalScrollBar;
         #endregion

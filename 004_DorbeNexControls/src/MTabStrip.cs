@@ -32,6 +32,12 @@ namespace DorbeNex.Controls
         if (value == this.selectedItem)
           this.SelectedItem = this.Items.Count > 0 ? this.Items[0] : (MTabStripItem) null;
       };
+      this.Items.Clearing += () =>
+      {
+        foreach (MTabStripItem item in this.Items)
+          this.Controls.Remove((Control) item);
+      };
+      this.Items.Cleared += () => this.SelectedItem = (MTabStripItem) null;
       this.Padding = new Padding(1, HeaderHeight, 1, 1);
       this.SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
     }

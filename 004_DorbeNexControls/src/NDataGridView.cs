@@ -40,6 +40,7 @@ namespace DorbeNex.Controls
         private DataGridViewRow statisticsRow = new DataGridViewRow();
         private SpanInfo[] headerSpanInfo = new SpanInfo[0];
         private readonly string[] subTitles = new string[4];
+        private int plainHeaderHeight;
         private int[] incorporateColumns = new int[0];
         private bool isFillBottomSpace = true;
         private bool isDirectnessType;
@@ -163,8 +164,14 @@ namespace DorbeNex.Controls
         {
             if (statisticsRow.Cells.Count != Columns.Count)
             {
+                // 列数变化时重建统计行, 保留原有单元格的值
+                DataGridViewRow old = statisticsRow;
                 statisticsRow = new DataGridViewRow();
                 statisticsRow.CreateCells(this);
+                for (int i = 0; i < Math.Min(old.Cells.Count, Columns.Count); i++)
+                {
+                    statisticsRow.Cells[i].Value = old.Cells[i].Value;
+                }
             }
         }
 
@@ -212,9 +219,34 @@ namespace DorbeNex.Controls
             UpdateStatistics();
         }
 
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            // mono在用户从新行提交一行后才引发此事件, 提交的值此时才可读
+            base.OnUserAddedRow(e);
+            UpdateStatistics();
+        }
+
         protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
         {
             base.OnRowsRemoved(e);
+            ApplyFrozen();
+            // 新行被移出(mono在创建句柄和加列时移出并重新加入新行)时合计不变;
+            // 此时最后的数据行被当作新行, 不能据此重算
+            if (!AllowUserToAddRows || e.RowIndex < Rows.Count)
+            {
+                UpdateStatistics();
+            }
+        }
+
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnAdded(e);
+            UpdateStatistics();
+        }
+
+        protected override void OnColumnRemoved(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnRemoved(e);
             UpdateStatistics();
         }
 
@@ -264,14 +296,6 @@ namespace DorbeNex.Controls
             return new[] { first, last };
         }
 
-        /// <summary>
-        /// 包含第column列的表头合并信息, 没有时为null
-        /// </summary>
-        internal SpanInfo SpanOf(int column)
-        {
-            return headerSpanInfo.FirstOrDefault(s => s != null && column >= s.Left && column <= s.Right);
-        }
-
         private int BandCount
         {
             get { return (headerSpanInfo.Length > 0 ? 1 : 0) + subTitles.Count(t => !string.IsNullOrEmpty(t)); }
@@ -287,8 +311,18 @@ namespace DorbeNex.Controls
         {
             if (BandCount > 0)
             {
+                if (plainHeaderHeight == 0)
+                {
+                    plainHeaderHeight = ColumnHeadersHeight;
+                }
                 ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
                 ColumnHeadersHeight = BandHeight * (BandCount + 1);
+            }
+            else if (plainHeaderHeight > 0)
+            {
+                // 合并表头和子标题都清除后恢复原来的表头高度
+                ColumnHeadersHeight = plainHeaderHeight;
+                plainHeaderHeight = 0;
             }
             Invalidate();
         }
@@ -345,15 +379,9 @@ namespace DorbeNex.Controls
                 {
                     PaintHeaderBands(g, grid);
                 }
-                int bottom = ClientSize.Height - (HorizontalScrollBar.Visible ? HorizontalScrollBar.Height : 0);
-                if (statisticsColumns.Length > 0)
-                {
-                    bottom -= RowTemplate.Height;
-                    PaintStatisticsRow(g, grid, bottom);
-                }
                 if (isFillBottomSpace)
                 {
-                    PaintBottomSpace(g, grid, bottom);
+                    PaintBottomSpace(g, grid, ClientSize.Height - (HorizontalScrollBar.Visible ? HorizontalScrollBar.Height : 0));
                 }
             }
         }
@@ -397,25 +425,35 @@ namespace DorbeNex.Controls
             TextRenderer.DrawText(g, text, ColumnHeadersDefaultCellStyle.Font ?? Font, band, ForeColor);
         }
 
-        private void PaintStatisticsRow(Graphics g, Pen grid, int top)
+        /// <summary>
+        /// 在g上从top起绘制底部统计行; MDataGridView把它画在表格之下, 不遮住最后一行
+        /// </summary>
+        internal void PaintStatisticsRow(Graphics g, int top)
         {
+            if (statisticsColumns.Length == 0)
+            {
+                return;
+            }
             EnsureStatisticsRow();
             int height = RowTemplate.Height;
-            g.FillRectangle(SystemBrushes.Control, 0, top, ClientSize.Width, height);
-            g.DrawLine(grid, 0, top, ClientSize.Width, top);
-            for (int c = 0; c < Columns.Count; c++)
+            using (Pen grid = new Pen(GridColor))
             {
-                Rectangle cell = GetColumnDisplayRectangle(c, false);
-                if (cell.IsEmpty)
+                g.FillRectangle(SystemBrushes.Control, 0, top, Width, height);
+                g.DrawLine(grid, 0, top, Width, top);
+                for (int c = 0; c < Columns.Count; c++)
                 {
-                    continue;
-                }
-                Rectangle bounds = new Rectangle(cell.X, top, cell.Width, height);
-                g.DrawLine(grid, bounds.Right - 1, top, bounds.Right - 1, top + height);
-                if (statisticsColumns.Contains(c))
-                {
-                    TextRenderer.DrawText(g, Convert.ToString(statisticsRow.Cells[c].Value), Font, bounds, ForeColor,
-                        TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
+                    Rectangle cell = GetColumnDisplayRectangle(c, false);
+                    if (cell.IsEmpty)
+                    {
+                        continue;
+                    }
+                    Rectangle bounds = new Rectangle(cell.X, top, cell.Width, height);
+                    g.DrawLine(grid, bounds.Right - 1, top, bounds.Right - 1, top + height);
+                    if (statisticsColumns.Contains(c))
+                    {
+                        TextRenderer.DrawText(g, Convert.ToString(statisticsRow.Cells[c].Value), Font, bounds, ForeColor,
+                            TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
+                    }
                 }
             }
         }
