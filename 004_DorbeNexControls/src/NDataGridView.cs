@@ -430,10 +430,6 @@ namespace DorbeNex.Controls
         /// </summary>
         internal void PaintStatisticsRow(Graphics g, int top)
         {
-            if (statisticsColumns.Length == 0)
-            {
-                return;
-            }
             EnsureStatisticsRow();
             int height = RowTemplate.Height;
             using (Pen grid = new Pen(GridColor))
