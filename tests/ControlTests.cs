@@ -73,12 +73,13 @@ public class ControlTests
     public void ComboCellStartsOnTheFirstItemAndStoresTheChosenItem()
     {
         var column = new DataGridViewMComboBoxColumn();
-        column.Items.Add(new MComboItem("box", 1));
-        column.Items.Add(new MComboItem("piece", 2));
         var grid = new DataGridView { Dock = DockStyle.Fill };
         grid.Columns.Add(column);
+        // The grid builds its new row before the column has any items.
         using (Show(grid))
         {
+            column.Items.Add(new MComboItem("box", 1));
+            column.Items.Add(new MComboItem("piece", 2));
             Assert.Same(column.Items[0], grid.Rows[grid.NewRowIndex].Cells[0].DefaultNewRowValue);
             grid.Rows.Add(column.Items[0]);
             grid.CurrentCell = grid[0, 0];

@@ -12,14 +12,15 @@ namespace DorbeNex.Controls
     public override Type ValueType => typeof (MComboItem);
 
     /// <summary>
-    /// A new row starts on the column's first item; a cell under any other column type gets null.
+    /// A new row starts on the column's first item; a cell under any other column type, or under a
+    /// column with no items yet, gets null.
     /// </summary>
     public override object DefaultNewRowValue
     {
       get
       {
         DataGridViewMComboBoxColumn owningColumn = this.OwningColumn as DataGridViewMComboBoxColumn;
-        return owningColumn == null ? (object) null : (object) owningColumn.Items[0];
+        return owningColumn == null || owningColumn.Items.Count == 0 ? (object) null : (object) owningColumn.Items[0];
       }
     }
 

@@ -76,7 +76,7 @@ namespace DorbeNex.Controls
             }
         }
 
-        [Description("列表框中项的图标"), DefaultValue(true), Category("自定义")]
+        [Description("列表框中项的图标"), DefaultValue(null), Category("自定义")]
         public Image Icon
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
