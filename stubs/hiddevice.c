@@ -13,6 +13,7 @@
  *   IV = bytes 8..15), the chain running on from block to block until the next IV. */
 #include <string.h>
 #include <stdint.h>
+#include <unistd.h>
 #include <openssl/des.h>
 #include <openssl/md5.h>
 
@@ -28,7 +29,7 @@ static const unsigned char frame_key[8] = { 0x3A, 0x51, 0x7C, 0x12, 0xE4, 0x9B, 
 static unsigned char sectors[SECTORS][512], header[512], segment[512];
 static unsigned char label[16] = "HD0925A821";
 static unsigned char name[40] = "Stand-in HID Disk";
-static int authenticated, mode, pending;
+static int authenticated, mode, pending, overlapped_reads;
 static unsigned char reply[FRAME];
 static DES_key_schedule cipher_key;
 static DES_cblock cipher_iv;
@@ -135,7 +136,10 @@ static void request(const unsigned char *r)
 /* kernel32 */
 void *CreateFile(const char *file, unsigned access, int share, void *security, int disposition, int flags, void *templ)
 {
-    return strcmp(file, path) == 0 ? DEVICE : (void *)-1;
+    if (strcmp(file, path) != 0)
+        return (void *)-1;
+    overlapped_reads = (flags & 0x40000000) != 0; /* FILE_FLAG_OVERLAPPED */
+    return DEVICE;
 }
 int CloseHandle(void *handle) { return 1; }
 void *CreateEvent(void *attributes, int manual, int initial, const char *name) { return EVENT; }
@@ -154,8 +158,12 @@ int WriteFile(void *handle, const unsigned char *buffer, int length, int *writte
 
 int ReadFile(void *handle, unsigned char *buffer, int length, int *read, void *overlapped)
 {
-    if (handle != DEVICE || length < REPORT || !pending)
+    if (handle != DEVICE || length < REPORT)
         return 0;
+    while (!pending && !overlapped_reads)
+        usleep(1000); /* a synchronous read waits for an input report */
+    if (!pending)
+        return 0; /* an overlapped read stays pending */
     buffer[0] = 0;
     memcpy(buffer + 1, reply, FRAME);
     pending = 0;

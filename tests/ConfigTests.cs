@@ -43,6 +43,12 @@ public class ConfigTests
         long first = DeviceApi2.GetVersion();
         Assert.Equal(1, DeviceApi2.GetName(12345, ref name));
         Assert.Equal(first, DeviceApi2.GetVersion());
+
+        // With no input report on its way, a read gives up at its timeout.
+        var channel = new DeviceAccess.DeviceChannel(@"\\?\hid#vid_0925&pid_a821#7&1a2b3c4d&0&0000#{4d1e55b2-f16f-11cf-88cb-001111000030}", 1);
+        var read = System.Threading.Tasks.Task.Run(() => channel.ExecuteCommand(new byte[530], 100));
+        Assert.True(read.Wait(5000));
+        Assert.Equal(1, read.Result);
     }
 
     [Fact]

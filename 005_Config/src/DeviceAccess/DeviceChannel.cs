@@ -82,8 +82,9 @@ namespace DeviceAccess
         public long Open()
         {
             Close();
-            // GENERIC_READ | GENERIC_WRITE, shared read/write, OPEN_EXISTING.
-            deviceHandle = HidDeviceInterop.NativeMethods.CreateFile(devicePath, 0xC0000000, 3, IntPtr.Zero, 3, 0, IntPtr.Zero);
+            // GENERIC_READ | GENERIC_WRITE, shared read/write, OPEN_EXISTING, FILE_FLAG_OVERLAPPED so
+            // that ExecuteCommand's read can time out.
+            deviceHandle = HidDeviceInterop.NativeMethods.CreateFile(devicePath, 0xC0000000, 3, IntPtr.Zero, 3, 0x40000000, IntPtr.Zero);
             if (deviceHandle == HidDeviceInterop.NativeMethods.InvalidHandle)
             {
                 status = e4r5xio368L8OOf9aX.AccessMode.None;
@@ -94,6 +95,7 @@ namespace DeviceAccess
             IntPtr lpBuffer;
             if (!HidDeviceInterop.NativeMethods.HidD_GetPreparsedData(deviceHandle, out lpBuffer))
             {
+                Close();
                 return 2;
             }
             try
@@ -265,7 +267,8 @@ namespace DeviceAccess
 
             System.Runtime.InteropServices.Marshal.FreeHGlobal(lpInBuffer);
             System.Runtime.InteropServices.Marshal.FreeHGlobal(lpOverlapped);
-            CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.Success);
+            if (returned == 0)
+                CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.Success);
             return returned;
         }
 
