@@ -1,4 +1,6 @@
-namespace eg5s8I3D6Q8xeTIIDT {
+namespace CommandQueue {
+    using System.Collections.Generic;
+
     internal enum LogCode {
         Success,
         DeviceNotFound,
@@ -14,19 +16,6 @@ namespace eg5s8I3D6Q8xeTIIDT {
         ReadTimeout,
         ReadFailed
     }
-}
-
-namespace e4r5xio368L8OOf9aX {
-    // Ordered so that a larger value asks for more access.
-    internal enum AccessMode {
-        None,
-        ReadWrite
-    }
-}
-
-namespace CommandQueue {
-    using System.Collections.Generic;
-    using eg5s8I3D6Q8xeTIIDT;
 
     /// <summary>
     /// Keeps the outcome codes of the device calls in the order they happened.

@@ -46,7 +46,7 @@ namespace DeviceAccess
 
         private string devicePath;
         private long timeout;
-        private e4r5xio368L8OOf9aX.AccessMode status;
+        private AccessMode status;
         private byte[] commandBlock;
         private Registers.TaskRegisters registers;
         private System.Threading.NativeOverlapped overlapped;
@@ -87,8 +87,8 @@ namespace DeviceAccess
             deviceHandle = HidDeviceInterop.NativeMethods.CreateFile(devicePath, 0xC0000000, 3, IntPtr.Zero, 3, 0x40000000, IntPtr.Zero);
             if (deviceHandle == HidDeviceInterop.NativeMethods.InvalidHandle)
             {
-                status = e4r5xio368L8OOf9aX.AccessMode.None;
-                CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.OpenFailed);
+                status = AccessMode.None;
+                CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.OpenFailed);
                 return 1;
             }
 
@@ -111,7 +111,7 @@ namespace DeviceAccess
             catch (System.Exception ex)
             {
                 ApplicationException ex2 = new ApplicationException(
-                    eYvdntANSUVW3FPbiBT.IntegrityGuard.GetString(8) + System.Runtime.InteropServices.Marshal.GetLastWin32Error(), ex);
+                    Config.IntegrityGuard.GetString(8) + System.Runtime.InteropServices.Marshal.GetLastWin32Error(), ex);
                 throw ex2;
             }
             finally
@@ -120,8 +120,8 @@ namespace DeviceAccess
                 HidDeviceInterop.NativeMethods.HidD_FreePreparsedData(ref lpBuffer);
             }
 
-            status = e4r5xio368L8OOf9aX.AccessMode.ReadWrite;
-            CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.Success);
+            status = AccessMode.ReadWrite;
+            CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.Success);
             return 0;
         }
 
@@ -147,7 +147,7 @@ namespace DeviceAccess
         {
             if (0 != EnsureOpen())
             {
-                CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.DeviceNotOpen);
+                CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.DeviceNotOpen);
                 return 1;
             }
 
@@ -160,7 +160,7 @@ namespace DeviceAccess
 
             if (HidDeviceInterop.NativeMethods.ErrorState == HidDeviceInterop.NativeMethods.HidD_GetFeature(deviceHandle, buf, DataLength))
             {
-                CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.GetFeatureFailed);
+                CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.GetFeatureFailed);
                 return 2;
             }
 
@@ -169,7 +169,7 @@ namespace DeviceAccess
                 no[i] = buf[i + 1];
             }
             Array.Resize<byte>(ref no, (int)DataLength - 1);
-            CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.Success);
+            CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.Success);
             return 0;
         }
 
@@ -181,7 +181,7 @@ namespace DeviceAccess
         {
             if (0 != EnsureOpen())
             {
-                CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.DeviceNotOpen);
+                CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.DeviceNotOpen);
                 return 1;
             }
             byte[] buffer = new byte[256];
@@ -198,11 +198,11 @@ namespace DeviceAccess
             int result = HidDeviceInterop.NativeMethods.HidD_SetFeature(deviceHandle, buffer, DataLength);
             if (HidDeviceInterop.NativeMethods.ErrorState == result)
             {
-                CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.SetFeatureFailed);
+                CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.SetFeatureFailed);
                 return 2;
             }
 
-            CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.Success);
+            CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.Success);
             return 0;
         }
 
@@ -214,7 +214,7 @@ namespace DeviceAccess
         {
             if (0 != EnsureOpen())
             {
-                CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.DeviceNotOpen);
+                CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.DeviceNotOpen);
                 return 1;
             }
             IntPtr lpInBuffer = IntPtr.Zero;
@@ -246,13 +246,13 @@ namespace DeviceAccess
                         // Cancels the pending read before the unmanaged buffers are freed below.
                         Native.NativeMethods.CancelIo(deviceHandle);
                         returned = 1;
-                        CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.ReadTimeout);
+                        CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.ReadTimeout);
                         break;
 
                     default:
                         Native.NativeMethods.CancelIo(deviceHandle);
                         returned = 2;
-                        CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.ReadFailed);
+                        CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.ReadFailed);
                         break;
                 }
             }
@@ -268,7 +268,7 @@ namespace DeviceAccess
             System.Runtime.InteropServices.Marshal.FreeHGlobal(lpInBuffer);
             System.Runtime.InteropServices.Marshal.FreeHGlobal(lpOverlapped);
             if (returned == 0)
-                CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.Success);
+                CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.Success);
             return returned;
         }
 
@@ -280,7 +280,7 @@ namespace DeviceAccess
         {
             if (0 != EnsureOpen())
             {
-                CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.DeviceNotOpen);
+                CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.DeviceNotOpen);
                 return 1;
             }
             byte[] outputBuffer = new byte[OutputLength];
@@ -290,11 +290,11 @@ namespace DeviceAccess
             bool res = Native.NativeMethods.WriteFile(deviceHandle, outputBuffer, outputBuffer.Length, ref bytesWritten, IntPtr.Zero);
             if (res != true)
             {
-                CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.WriteFailed);
+                CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.WriteFailed);
                 return 1;
             }
 
-            CommandQueue.CommandQueueStore.ProcessCommand(eg5s8I3D6Q8xeTIIDT.LogCode.Success);
+            CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.Success);
             return 0;
         }
 
@@ -371,7 +371,7 @@ namespace DeviceAccess
             get { return commandBlock; }
         }
 
-        public e4r5xio368L8OOf9aX.AccessMode Status
+        public AccessMode Status
         {
             get { return status; }
             set { status = value; }

@@ -3,9 +3,6 @@ using System.Text;
 using System.IO;
 using System.Security.Cryptography;
 using SmartCardAccess;
-using eKykNQqCD4sX6i0W60;
-using e4B00kNvCwlo1fSDfG;
-using eXHiyirhXO8gkEPErI;
 
 namespace DeviceApi
 {

@@ -5,11 +5,9 @@ namespace DeviceIo {
     using System.Threading;
 
     using CommandQueue;
-    using eg5s8I3D6Q8xeTIIDT;
     using DeviceAccess;
-    using e4r5xio368L8OOf9aX;
     using HidDeviceInterop;
-    using eYvdntANSUVW3FPbiBT;
+    using Config;
 
     internal class DeviceSession {
 

@@ -1,7 +1,7 @@
 namespace Framing {
     internal class FrameCodec {
 
-        private e9RbduYwaETJqaZIJG.FrameReader reader;
+        private FrameReader reader;
 
         private byte[] responseBytes;
         private byte[] crcBytes;
@@ -62,7 +62,7 @@ namespace Framing {
             }
 
             short crc;
-            evPa0CG1mSLJPSbLGh.Checksum checksum = new evPa0CG1mSLJPSbLGh.Checksum();
+            Checksum checksum = new Checksum();
             crc = (short)checksum.Compute(frame, length - 2);
 
             // special command frame crc
@@ -120,7 +120,7 @@ namespace Framing {
         }
 
         public FrameCodec() {
-            reader = new e9RbduYwaETJqaZIJG.FrameReader();
+            reader = new FrameReader();
 
             responseBytes = new byte[2];
             crcBytes = new byte[2];

@@ -1,4 +1,4 @@
-namespace e9RbduYwaETJqaZIJG {
+namespace Framing {
     /// <summary>
     /// The payload of a reply frame: data bytes followed by the two status bytes SW1 SW2.
     /// </summary>
@@ -39,7 +39,7 @@ namespace e9RbduYwaETJqaZIJG {
     }
 }
 
-namespace evPa0CG1mSLJPSbLGh {
+namespace Framing {
     /// <summary>
     /// CRC-16/CCITT (polynomial 0x1021, start 0xFFFF).
     /// </summary>

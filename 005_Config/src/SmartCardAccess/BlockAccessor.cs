@@ -1,8 +1,7 @@
-namespace e4B00kNvCwlo1fSDfG {
+namespace SmartCardAccess {
     using System;
-    using e4r5xio368L8OOf9aX;
+    using DeviceAccess;
     using Framing;
-    using SmartCardAccess;
 
     /// <summary>
     /// Sector, segment and header access. Each command goes to the device as an ATA-style task

@@ -1,6 +1,5 @@
-namespace eXHiyirhXO8gkEPErI {
+namespace SmartCardAccess {
     using Framing;
-    using SmartCardAccess;
 
     /// <summary>
     /// The device enciphers and deciphers blocks in place; Initialize gives it the 16-byte IV,

@@ -1,8 +1,7 @@
-namespace eKykNQqCD4sX6i0W60 {
+namespace SmartCardAccess {
     using System.Text;
-    using e4r5xio368L8OOf9aX;
+    using DeviceAccess;
     using Framing;
-    using SmartCardAccess;
 
     /// <summary>
     /// Finding and releasing devices, the device name, authentication and the security mode.

@@ -1,4 +1,4 @@
-namespace eKTeld1JZbh7SRiMtm {
+namespace Config {
     internal class SessionGuard {
     }
 }

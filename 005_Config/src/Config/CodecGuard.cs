@@ -1,4 +1,4 @@
-namespace eFQX83eZrlEhftI3wl {
+namespace Config {
     internal class CodecGuard {
     }
 }
