@@ -12,7 +12,7 @@ public class ConfigTests
     {
         long[] ids;
         long count = 0;
-        Assert.Equal(0, DeviceApi2.QueryValues(Config.AppConstants.PrimaryCode, Config.AppConstants.SecondaryCode, out ids, ref count));
+        Assert.Equal(0, DeviceApi2.QueryValues(Config.AppConstants.VendorId, Config.AppConstants.ProductId, out ids, ref count));
         Assert.Equal(1, count);
         return ids[0];
     }

@@ -9,8 +9,8 @@ namespace Config
         /// sessions.
         /// </summary>
         public const String MutexName = "Global\\cf95b67d-8de0-4296-aba1-d1183c304098";
-        public const int PrimaryCode = 2341;
-        public const int SecondaryCode = 43041;
+        public const int VendorId = 2341;
+        public const int ProductId = 43041;
         public const int HeaderSize = 8;
         public const int TrailerSize = 8;
         public const int PageSize = 16;

@@ -54,7 +54,7 @@ namespace Config
                 case "find":
                     long[] ids;
                     long count = 0;
-                    rc = DeviceApi2.QueryValues(AppConstants.PrimaryCode, AppConstants.SecondaryCode, out ids, ref count);
+                    rc = DeviceApi2.QueryValues(AppConstants.VendorId, AppConstants.ProductId, out ids, ref count);
                     text = count + " device(s)" + (ids == null ? "" : ": " + string.Join(" ", ids));
                     break;
                 case "name":

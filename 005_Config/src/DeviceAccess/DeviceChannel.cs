@@ -45,7 +45,7 @@ namespace DeviceAccess
         private IntPtr deviceHandle;
 
         private string devicePath;
-        private long timeout;
+        private long deviceId;
         private AccessMode status;
         private byte[] commandBlock;
         private Registers.TaskRegisters registers;
@@ -53,10 +53,10 @@ namespace DeviceAccess
         private IntPtr eventHandle;
 
         /// <summary>
-        /// The second argument is only stored and returned through Timeout. The event is auto-reset
+        /// The device id is only stored and returned through DeviceId. The event is auto-reset
         /// and starts unsignaled, so each wait consumes one completion.
         /// </summary>
-        public DeviceChannel(String lpFilename, long size)
+        public DeviceChannel(String devicePath, long deviceId)
         {
             deviceHandle = HidDeviceInterop.NativeMethods.InvalidHandle;
             commandBlock = new byte[8];
@@ -65,8 +65,8 @@ namespace DeviceAccess
             overlapped = new NativeOverlapped();
             eventHandle = Native.NativeMethods.CreateEvent(IntPtr.Zero, false, false, "");
 
-            devicePath = lpFilename;
-            timeout = size;
+            this.devicePath = devicePath;
+            this.deviceId = deviceId;
 
             // The device is not a seekable file, so the overlapped offset stays zero. The read
             // completion is signalled through eventHandle.
@@ -92,21 +92,21 @@ namespace DeviceAccess
                 return 1;
             }
 
-            IntPtr lpBuffer;
-            if (!HidDeviceInterop.NativeMethods.HidD_GetPreparsedData(deviceHandle, out lpBuffer))
+            IntPtr preparsedData;
+            if (!HidDeviceInterop.NativeMethods.HidD_GetPreparsedData(deviceHandle, out preparsedData))
             {
                 Close();
                 return 2;
             }
             try
             {
-                HidDeviceInterop.NativeMethods.HidCapabilities FileInfo;
+                HidDeviceInterop.NativeMethods.HidCapabilities capabilities;
                 // HID report lengths include the leading report ID byte. They stay zero until this
                 // succeeds.
-                HidDeviceInterop.NativeMethods.HidP_GetCaps(lpBuffer, out FileInfo);
-                inputReportLength = (uint)FileInfo.InputReportByteLength;
-                outputReportLength = (uint)FileInfo.OutputReportByteLength;
-                featureReportLength = (uint)FileInfo.FeatureReportByteLength;
+                HidDeviceInterop.NativeMethods.HidP_GetCaps(preparsedData, out capabilities);
+                inputReportLength = (uint)capabilities.InputReportByteLength;
+                outputReportLength = (uint)capabilities.OutputReportByteLength;
+                featureReportLength = (uint)capabilities.FeatureReportByteLength;
             }
             catch (System.Exception ex)
             {
@@ -117,7 +117,7 @@ namespace DeviceAccess
             finally
             {
                 // Runs even when HidP_GetCaps throws, so the preparsed data is always released.
-                HidDeviceInterop.NativeMethods.HidD_FreePreparsedData(ref lpBuffer);
+                HidDeviceInterop.NativeMethods.HidD_FreePreparsedData(ref preparsedData);
             }
 
             status = AccessMode.ReadWrite;
@@ -139,11 +139,11 @@ namespace DeviceAccess
         }
 
         /// <summary>
-        /// Returns the feature report without its report ID byte. "no" must already hold at least
+        /// Returns the feature report without its report ID byte. "data" must already hold at least
         /// DataLength - 1 bytes and is then trimmed to exactly that size. For example, DataLength
         /// 65 gives 64 payload bytes. The 256-byte buffer assumes DataLength is at most 256.
         /// </summary>
-        public long ReceiveData(ref byte[] no)
+        public long ReceiveData(ref byte[] data)
         {
             if (0 != EnsureOpen())
             {
@@ -166,18 +166,18 @@ namespace DeviceAccess
 
             for (int i = 0; i < DataLength - 1; i++)
             {
-                no[i] = buf[i + 1];
+                data[i] = buf[i + 1];
             }
-            Array.Resize<byte>(ref no, (int)DataLength - 1);
+            Array.Resize<byte>(ref data, (int)DataLength - 1);
             CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.Success);
             return 0;
         }
 
         /// <summary>
-        /// Byte 0 is sent as report ID 0, followed by DataLength - 1 bytes taken from "no". "no"
+        /// Byte 0 is sent as report ID 0, followed by DataLength - 1 bytes taken from "data". "data"
         /// must be at least that long.
         /// </summary>
-        public long SendData(byte[] no)
+        public long SendData(byte[] data)
         {
             if (0 != EnsureOpen())
             {
@@ -193,7 +193,7 @@ namespace DeviceAccess
             buffer[0] = 0;
             for (int index = 0; index < DataLength - 1; index++)
             {
-                buffer[index + 1] = no[index];
+                buffer[index + 1] = data[index];
             }
             int result = HidDeviceInterop.NativeMethods.HidD_SetFeature(deviceHandle, buffer, DataLength);
             if (HidDeviceInterop.NativeMethods.ErrorState == result)
@@ -208,9 +208,9 @@ namespace DeviceAccess
 
         /// <summary>
         /// Returns 0 when data was read, 1 on timeout and 2 if the wait failed. On success,
-        /// InputLength - 1 bytes are copied into "no", skipping the report ID.
+        /// InputLength - 1 bytes are copied into "data", skipping the report ID.
         /// </summary>
-        public long ExecuteCommand(byte[] no, int timeoutMilliseconds)
+        public long ExecuteCommand(byte[] data, int timeoutMilliseconds)
         {
             if (0 != EnsureOpen())
             {
@@ -262,7 +262,7 @@ namespace DeviceAccess
                 // The extra element lets index 1 onward supply InputLength - 1 bytes.
                 byte[] buftmp = new byte[lpBytesReturned + 1];
                 System.Runtime.InteropServices.Marshal.Copy(lpInBuffer, buftmp, 0, lpBytesReturned);
-                System.Array.Copy(buftmp, 1, no, 0, (int)InputLength - 1);
+                System.Array.Copy(buftmp, 1, data, 0, (int)InputLength - 1);
             }
 
             System.Runtime.InteropServices.Marshal.FreeHGlobal(lpInBuffer);
@@ -274,9 +274,9 @@ namespace DeviceAccess
 
         /// <summary>
         /// Byte 0 of the output report stays 0 as the report ID. OutputLength - 1 bytes are taken
-        /// from "no", so it must be at least that long.
+        /// from "data", so it must be at least that long.
         /// </summary>
-        public long WriteBuffer(byte[] no, long length)
+        public long WriteBuffer(byte[] data, long length)
         {
             if (0 != EnsureOpen())
             {
@@ -285,7 +285,7 @@ namespace DeviceAccess
             }
             byte[] outputBuffer = new byte[OutputLength];
 
-            System.Array.Copy(no, 0, outputBuffer, 1, OutputLength - 1);
+            System.Array.Copy(data, 0, outputBuffer, 1, OutputLength - 1);
             int bytesWritten = 0;
             bool res = Native.NativeMethods.WriteFile(deviceHandle, outputBuffer, outputBuffer.Length, ref bytesWritten, IntPtr.Zero);
             if (res != true)
@@ -330,11 +330,11 @@ namespace DeviceAccess
         }
 
         /// <summary>
-        /// Copies exactly 8 bytes, so "no" must hold at least 8.
+        /// Copies exactly 8 bytes, so "data" must hold at least 8.
         /// </summary>
-        public void SetCommandBlock(byte[] no)
+        public void SetCommandBlock(byte[] data)
         {
-            System.Array.Copy(no, commandBlock, commandBlock.Length);
+            System.Array.Copy(data, commandBlock, commandBlock.Length);
         }
 
         /// <summary>
@@ -361,9 +361,9 @@ namespace DeviceAccess
             set { devicePath = value; }
         }
 
-        public long Timeout
+        public long DeviceId
         {
-            get { return timeout; }
+            get { return deviceId; }
         }
 
         public byte[] CommandBlock

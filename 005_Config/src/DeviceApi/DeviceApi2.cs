@@ -29,9 +29,9 @@ namespace DeviceApi
             return CommandQueue.CommandQueueStore.PeekFirst();
         }
 
-        public static long QueryValues(uint SerialNumber, uint Quantity, out long[] values, ref long count)
+        public static long QueryValues(uint VendorId, uint ProductId, out long[] deviceIds, ref long count)
         {
-            return sessionManager.QueryValues(SerialNumber, Quantity, out values, ref count);
+            return sessionManager.QueryValues(VendorId, ProductId, out deviceIds, ref count);
         }
 
         public static long GetName(long pSATADevice, ref string sSATAModelNumber)
@@ -237,9 +237,9 @@ namespace DeviceApi
             return 0;
         }
 
-        public static long Release(long Index)
+        public static long Release(long pSATADevice)
         {
-            if (0 != sessionManager.Release(Index))
+            if (0 != sessionManager.Release(pSATADevice))
             {
                 return 1;
             }

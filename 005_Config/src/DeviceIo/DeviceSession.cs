@@ -51,7 +51,7 @@ namespace DeviceIo {
                 deviceIds = new long[channels.Count];
                 int position = 0;
                 foreach (DeviceChannel record in channels) {
-                    deviceIds[position++] = record.Timeout;
+                    deviceIds[position++] = record.DeviceId;
                 }
             }
             return channels.Count;
@@ -100,7 +100,7 @@ namespace DeviceIo {
             return 0;
         }
 
-        public long SendData(long deviceId, byte[] buffer, byte[] command, int timeout) {
+        public long SendData(long deviceId, byte[] buffer, byte[] response, int timeout) {
             DeviceChannel channel = FindChannel(deviceId);
 
             if (null == channel) {
@@ -114,7 +114,7 @@ namespace DeviceIo {
                 return 2;
             }
 
-            if (0 != channel.ExecuteCommand(command, timeout)) {
+            if (0 != channel.ExecuteCommand(response, timeout)) {
                 CommandQueueStore.ProcessCommand(LogCode.ExecuteCommandFailed);
                 return 3;
             }
@@ -123,18 +123,18 @@ namespace DeviceIo {
             return 0;
         }
 
-        public long SetParameters(long deviceId, int first, int second, int third, int fourth) {
+        public long SetParameters(long deviceId, int features, int sectorCount, int command, int lbaLow) {
             DeviceChannel channel = FindChannel(deviceId);
 
             if (null == channel) {
                 // Device not found, Please check !
                 return 1;
             }
-            channel.SetRegisters(first, second, third, fourth);
+            channel.SetRegisters(features, sectorCount, command, lbaLow);
             return 0;
         }
 
-        public long GetParameters(long deviceId, ref int first, ref int second, ref int third, ref int fourth) {
+        public long GetParameters(long deviceId, ref int features, ref int sectorCount, ref int command, ref int lbaLow) {
             DeviceChannel channel = FindChannel(deviceId);
 
             if (null == channel) {
@@ -142,7 +142,7 @@ namespace DeviceIo {
                 return 1;
             }
 
-            channel.GetRegisters(ref first, ref second, ref third, ref fourth);
+            channel.GetRegisters(ref features, ref sectorCount, ref command, ref lbaLow);
             return 0;
         }
 
@@ -216,7 +216,7 @@ namespace DeviceIo {
             }
 
             foreach (DeviceChannel channel in channels) {
-                if (channel.Timeout == deviceId) {
+                if (channel.DeviceId == deviceId) {
                     return channel;
                 }
             }

@@ -86,7 +86,7 @@ namespace Framing {
             return 0;
         }
 
-        internal bool IsValidFrame() {
+        internal bool IsErrorStatus() {
             if (0x90 == reader.Sw1() && 0x00 == reader.Sw2()) {
                 return false;
             }
@@ -96,7 +96,7 @@ namespace Framing {
             return true;
         }
 
-        internal short ReadShort() {
+        internal short StatusWord() {
             short value = ByteUtil.ByteConverter.MakeWord(reader.Sw2(), reader.Sw1());
             return value;
         }

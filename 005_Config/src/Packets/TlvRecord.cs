@@ -1,4 +1,3 @@
-using Packets;
 using System;
 
 namespace Packets
@@ -36,24 +35,24 @@ namespace Packets
 		/// </summary>
 		internal long SetPayload(byte[] data, short valueLength)
 		{
-			short s = 0;
+			short length = 0;
 			if (data != null)
 			{
-				s = (short)data.Length;
+				length = (short)data.Length;
 			}
-			if (s > 255)
+			if (length > 255)
 			{
 				this.payloadLengthShort = 0;
-				this.payloadLengthHigh = ByteUtil.ByteConverter.GetHighByte(s);
-				this.payloadLengthLow = ByteUtil.ByteConverter.GetLowByte(s);
+				this.payloadLengthHigh = ByteUtil.ByteConverter.GetHighByte(length);
+				this.payloadLengthLow = ByteUtil.ByteConverter.GetLowByte(length);
 			}
 			else
 			{
-				this.payloadLengthShort = ByteUtil.ByteConverter.GetLowByte(s);
+				this.payloadLengthShort = ByteUtil.ByteConverter.GetLowByte(length);
 			}
-			if (s > 0)
+			if (length > 0)
 			{
-				this.payload = new byte[s];
+				this.payload = new byte[length];
 				ByteUtil.ByteConverter.CopyBytes(this.payload, data);
 			}
 			if (valueLength > 255)
@@ -72,23 +71,23 @@ namespace Packets
 
 		internal long GetPayloadLength()
 		{
-			short s = this.payloadLengthShort;
+			short length = this.payloadLengthShort;
 			// A zero one-byte field means the length is held in the two-byte form.
-			if (s == 0)
+			if (length == 0)
 			{
-				s = ByteUtil.ByteConverter.MakeWord(this.payloadLengthLow, this.payloadLengthHigh);
+				length = ByteUtil.ByteConverter.MakeWord(this.payloadLengthLow, this.payloadLengthHigh);
 			}
-			return s;
+			return length;
 		}
 
 		internal long GetValueLength()
 		{
-			short r = this.valueLengthShort;
-			if (r == 0)
+			short length = this.valueLengthShort;
+			if (length == 0)
 			{
-				r = ByteUtil.ByteConverter.MakeWord(this.valueLengthLow, this.valueLengthHigh);
+				length = ByteUtil.ByteConverter.MakeWord(this.valueLengthLow, this.valueLengthHigh);
 			}
-			return r;
+			return length;
 		}
 
 		/// <summary>
@@ -97,69 +96,69 @@ namespace Packets
 		/// </summary>
 		internal long GetEncodedSize()
 		{
-			long q = 4;
-			long r = this.GetPayloadLength();
-			long s = this.GetValueLength();
-			if (r > 255)
+			long size = 4;
+			long payloadLength = this.GetPayloadLength();
+			long valueLength = this.GetValueLength();
+			if (payloadLength > 255)
 			{
-				q += 3;
-				q += r;
+				size += 3;
+				size += payloadLength;
 			}
-			else if (r > 0)
+			else if (payloadLength > 0)
 			{
-				q += 1;
-				q += r;
+				size += 1;
+				size += payloadLength;
 			}
-			else if (s > 0)
+			else if (valueLength > 0)
 			{
-				if (s > 255)
+				if (valueLength > 255)
 				{
-					q += 3;
+					size += 3;
 				}
 				else
 				{
-					q += 1;
+					size += 1;
 				}
 			}
 
-			return q;
+			return size;
 		}
 
 		internal byte[] Encode()
 		{
-			long q = 0;
-			long r = this.GetEncodedSize();
-			long s = this.GetPayloadLength();
-			long t = this.GetValueLength();
-			byte[] u = new byte[r];
+			long index = 0;
+			long size = this.GetEncodedSize();
+			long payloadLength = this.GetPayloadLength();
+			long valueLength = this.GetValueLength();
+			byte[] encoded = new byte[size];
 
-			u[q++] = this.cmd;
-			u[q++] = this.flag;
-			u[q++] = this.seq;
-			u[q++] = this.version;
+			encoded[index++] = this.cmd;
+			encoded[index++] = this.flag;
+			encoded[index++] = this.seq;
+			encoded[index++] = this.version;
 			// The payload takes precedence, so the value length is written only when there is no
 			// payload.
-			if (s > 0)
+			if (payloadLength > 0)
 			{
-				u[q++] = this.payloadLengthShort;
+				encoded[index++] = this.payloadLengthShort;
 				if (this.payloadLengthShort == 0)
 				{
-					u[q++] = this.payloadLengthHigh;
-					u[q++] = this.payloadLengthLow;
+					encoded[index++] = this.payloadLengthHigh;
+					encoded[index++] = this.payloadLengthLow;
 				}
-				ByteUtil.ByteConverter.CopyBytesAt(u, q, this.payload, 0, s);
-				q += s;
+				ByteUtil.ByteConverter.CopyBytesAt(encoded, index, this.payload, 0, payloadLength);
+				index += payloadLength;
 			}
-			else if (s == 0 && t > 0)
+			else if (payloadLength == 0 && valueLength > 0)
 			{
-				u[q++] = this.valueLengthShort;
-				if (t > 255)
+				encoded[index++] = this.valueLengthShort;
+				if (valueLength > 255)
 				{
-					u[q++] = this.valueLengthHigh;
-					u[q++] = this.valueLengthLow;
+					encoded[index++] = this.valueLengthHigh;
+					encoded[index++] = this.valueLengthLow;
 				}
 			}
-			return u;
+			return encoded;
 		}
 
 	}

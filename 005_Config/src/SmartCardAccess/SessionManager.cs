@@ -52,7 +52,7 @@ namespace SmartCardAccess {
         internal long SendDigest(long deviceId, byte[] digest, ref int errorCode) {
             FrameCodec codec;
             long result = tagAccessor.Transact(deviceId, DigestCommand, digest, out codec);
-            errorCode = (ushort)codec.ReadShort();
+            errorCode = (ushort)codec.StatusWord();
             tagAccessor.Session.SetAccessMode(deviceId, 0 == result ? AccessMode.ReadWrite : AccessMode.None);
             return 0 == result ? 0 : 1;
         }

@@ -24,7 +24,7 @@ namespace SmartCardAccess {
 
         /// <summary>
         /// Returns 0 when the device answered 90 00, 1 if the exchange failed, 2 if the reply frame
-        /// could not be decoded and 3 for any other status (then codec.ReadShort() gives it).
+        /// could not be decoded and 3 for any other status (then codec.StatusWord() gives it).
         /// </summary>
         internal long Transact(long deviceId, byte cmd, byte[] data, out FrameCodec codec) {
             TlvRecord record = new TlvRecord(cmd, 0, seq++, 1);
@@ -41,8 +41,7 @@ namespace SmartCardAccess {
             if (0 != codec.ParseFrame(frame, FrameKey)) {
                 return 2;
             }
-            // IsValidFrame is false for the success status.
-            return codec.IsValidFrame() ? 3 : 0;
+            return codec.IsErrorStatus() ? 3 : 0;
         }
     }
 }
