@@ -82,9 +82,8 @@ namespace DeviceAccess
         public long Open()
         {
             Close();
-            // GENERIC_READ | GENERIC_WRITE, shared read/write, OPEN_EXISTING, FILE_FLAG_OVERLAPPED so
-            // that ExecuteCommand's read can time out.
-            deviceHandle = HidDeviceInterop.NativeMethods.CreateFile(devicePath, 0xC0000000, 3, IntPtr.Zero, 3, 0x40000000, IntPtr.Zero);
+            // 0x40000000 is FILE_FLAG_OVERLAPPED, so that ExecuteCommand's read can time out.
+            deviceHandle = HidDeviceInterop.NativeMethods.CreateFile(devicePath, Native.NativeMethods.GenericRead | Native.NativeMethods.GenericWriteAccess, Native.NativeMethods.ShareRead | Native.NativeMethods.ShareWrite, IntPtr.Zero, Native.NativeMethods.OpenExisting, 0x40000000, IntPtr.Zero);
             if (deviceHandle == HidDeviceInterop.NativeMethods.InvalidHandle)
             {
                 status = AccessMode.None;
@@ -110,9 +109,8 @@ namespace DeviceAccess
             }
             catch (System.Exception ex)
             {
-                ApplicationException ex2 = new ApplicationException(
+                throw new ApplicationException(
                     Config.IntegrityGuard.GetString(8) + System.Runtime.InteropServices.Marshal.GetLastWin32Error(), ex);
-                throw ex2;
             }
             finally
             {
@@ -195,8 +193,7 @@ namespace DeviceAccess
             {
                 buffer[index + 1] = data[index];
             }
-            int result = HidDeviceInterop.NativeMethods.HidD_SetFeature(deviceHandle, buffer, DataLength);
-            if (HidDeviceInterop.NativeMethods.ErrorState == result)
+            if (HidDeviceInterop.NativeMethods.ErrorState == HidDeviceInterop.NativeMethods.HidD_SetFeature(deviceHandle, buffer, DataLength))
             {
                 CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.SetFeatureFailed);
                 return 2;
@@ -217,32 +214,28 @@ namespace DeviceAccess
                 CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.DeviceNotOpen);
                 return 1;
             }
-            IntPtr lpInBuffer = IntPtr.Zero;
-            IntPtr lpOverlapped = IntPtr.Zero;
             int lpBytesReturned = 0;
-            int waitResult = 0;
             long returned = 0;
 
-            lpInBuffer = System.Runtime.InteropServices.Marshal.AllocHGlobal((int)InputLength);
+            IntPtr lpInBuffer = System.Runtime.InteropServices.Marshal.AllocHGlobal((int)InputLength);
             // The OVERLAPPED is copied into unmanaged memory so the kernel has a fixed address to
             // complete into. It carries eventHandle.
-            lpOverlapped = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(overlapped));
+            IntPtr lpOverlapped = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(overlapped));
 
             System.Runtime.InteropServices.Marshal.StructureToPtr(overlapped, lpOverlapped, false);
             bool readCompleted = Native.NativeMethods.ReadFile(deviceHandle, lpInBuffer, (int)InputLength, ref lpBytesReturned, lpOverlapped);
 
             if (!readCompleted)
             {
-                waitResult = Native.NativeMethods.WaitForSingleObject(eventHandle, timeoutMilliseconds);
-                // 0 is WAIT_OBJECT_0, meaning the event was signalled. 258 is WAIT_TIMEOUT.
-                switch (waitResult)
+                // 0 is WAIT_OBJECT_0, meaning the event was signalled.
+                switch (Native.NativeMethods.WaitForSingleObject(eventHandle, timeoutMilliseconds))
                 {
                     case 0:
                         returned = 0;
                         Native.NativeMethods.GetOverlappedResult(deviceHandle, lpOverlapped, ref lpBytesReturned, false);
                         break;
 
-                    case 258:
+                    case Native.NativeMethods.WaitTimeout:
                         // Cancels the pending read before the unmanaged buffers are freed below.
                         Native.NativeMethods.CancelIo(deviceHandle);
                         returned = 1;
@@ -287,8 +280,7 @@ namespace DeviceAccess
 
             System.Array.Copy(data, 0, outputBuffer, 1, OutputLength - 1);
             int bytesWritten = 0;
-            bool res = Native.NativeMethods.WriteFile(deviceHandle, outputBuffer, outputBuffer.Length, ref bytesWritten, IntPtr.Zero);
-            if (res != true)
+            if (!Native.NativeMethods.WriteFile(deviceHandle, outputBuffer, outputBuffer.Length, ref bytesWritten, IntPtr.Zero))
             {
                 CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.WriteFailed);
                 return 1;

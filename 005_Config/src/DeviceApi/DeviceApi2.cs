@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.IO;
 using System.Security.Cryptography;
+using Config;
 using SmartCardAccess;
 
 namespace DeviceApi
@@ -165,32 +166,32 @@ namespace DeviceApi
             {
                 return 1;
             }
-            count = data.Length / 512;
-            remain = data.Length % 512;
+            count = data.Length / AppConstants.SectorSize;
+            remain = data.Length % AppConstants.SectorSize;
             // The IV is applied once per call, before the first block.
             if (0 != blockCipher.Initialize(pSATADevice, IV128))
             {
                 return 2;
             }
-            byte[] buf = new byte[512];
+            byte[] buf = new byte[AppConstants.SectorSize];
             for (i = 0; i < count; i++)
             {
-                Array.Copy(data, i * 512, buf, 0, buf.Length);
+                Array.Copy(data, i * AppConstants.SectorSize, buf, 0, buf.Length);
                 if (0 != blockCipher.EncodeBlock(pSATADevice, buf))
                 {
                     return 3;
                 }
-                Array.Copy(buf, 0, data, i * 512, 512);
+                Array.Copy(buf, 0, data, i * AppConstants.SectorSize, AppConstants.SectorSize);
             }
             if (remain > 0)
             {
                 byte[] rembuf = new byte[remain];
-                Array.Copy(data, i * 512, rembuf, 0, remain);
+                Array.Copy(data, i * AppConstants.SectorSize, rembuf, 0, remain);
                 if (0 != blockCipher.EncodeBlock(pSATADevice, rembuf))
                 {
                     return 4;
                 }
-                Array.Copy(rembuf, 0, data, i * 512, remain);
+                Array.Copy(rembuf, 0, data, i * AppConstants.SectorSize, remain);
             }
             return 0;
         }
@@ -208,31 +209,31 @@ namespace DeviceApi
             {
                 return 1;
             }
-            count = data.Length / 512;
-            remain = data.Length % 512;
+            count = data.Length / AppConstants.SectorSize;
+            remain = data.Length % AppConstants.SectorSize;
             if (0 != blockCipher.Initialize(pSATADevice, IV128))
             {
                 return 2;
             }
-            byte[] buf = new byte[512];
+            byte[] buf = new byte[AppConstants.SectorSize];
             for (i = 0; i < count; i++)
             {
-                Array.Copy(data, i * 512, buf, 0, buf.Length);
+                Array.Copy(data, i * AppConstants.SectorSize, buf, 0, buf.Length);
                 if (0 != blockCipher.DecodeBlock(pSATADevice, buf))
                 {
                     return 3;
                 }
-                Array.Copy(buf, 0, data, i * 512, 512);
+                Array.Copy(buf, 0, data, i * AppConstants.SectorSize, AppConstants.SectorSize);
             }
             if (remain > 0)
             {
                 byte[] rembuf = new byte[remain];
-                Array.Copy(data, i * 512, rembuf, 0, remain);
+                Array.Copy(data, i * AppConstants.SectorSize, rembuf, 0, remain);
                 if (0 != blockCipher.DecodeBlock(pSATADevice, rembuf))
                 {
                     return 4;
                 }
-                Array.Copy(rembuf, 0, data, i * 512, remain);
+                Array.Copy(rembuf, 0, data, i * AppConstants.SectorSize, remain);
             }
             return 0;
         }

@@ -26,8 +26,7 @@ namespace DeviceIo {
                 ClearRecords();
                 channels.Clear();
                 // loop through the hid devices and keep those whose path matches
-                NativeMethods.DeviceInterfaceData interfaceData;
-                interfaceData = new NativeMethods.DeviceInterfaceData();
+                NativeMethods.DeviceInterfaceData interfaceData = new NativeMethods.DeviceInterfaceData();
                 interfaceData.CbSize = Marshal.SizeOf(interfaceData);
 
                 int index = 0;
@@ -41,8 +40,7 @@ namespace DeviceIo {
                     index++;
                 }
             } catch (Exception ex) {
-                ApplicationException error = new ApplicationException(IntegrityGuard.GetString(150) + Marshal.GetLastWin32Error(), ex);
-                throw error;
+                throw new ApplicationException(IntegrityGuard.GetString(150) + Marshal.GetLastWin32Error(), ex);
             } finally {
                 NativeMethods.SetupDiDestroyDeviceInfoList(deviceInfoSet);
             }
@@ -195,8 +193,7 @@ namespace DeviceIo {
             // 4 bytes size
             uint requiredSize = 0;
             if (!NativeMethods.SetupDiGetDeviceInterfaceDetail(deviceInfoSet, ref interfaceData, IntPtr.Zero, 0, ref requiredSize, IntPtr.Zero)) {
-                NativeMethods.DeviceInterfaceDetail detail;
-                detail = new NativeMethods.DeviceInterfaceDetail();
+                NativeMethods.DeviceInterfaceDetail detail = new NativeMethods.DeviceInterfaceDetail();
                 if (IntPtr.Size == 8) {
                     detail.CbSize = 8;
                 } else {

@@ -51,7 +51,7 @@ namespace Framing {
             long length = frame.Length;
             int index = 0;
 
-            if (length != 530) {
+            if (length != FrameLayout.FrameConstants.FrameLength) {
                 // special command frame length is fixed value 530 bytes
                 return 1;
             }
@@ -79,9 +79,9 @@ namespace Framing {
             reader.Load(frame, index, payloadLength);
 
             // special command frame crc low byte (offset 526)
-            ResponseBytes()[0] = frame[526];
+            ResponseBytes()[0] = frame[FrameLayout.FrameConstants.CrcLowOffset];
             // special command frame crc high byte (offset 527)
-            ResponseBytes()[1] = frame[527];
+            ResponseBytes()[1] = frame[FrameLayout.FrameConstants.CrcHighOffset];
 
             return 0;
         }
@@ -97,8 +97,7 @@ namespace Framing {
         }
 
         internal short StatusWord() {
-            short value = ByteUtil.ByteConverter.MakeWord(reader.Sw2(), reader.Sw1());
-            return value;
+            return ByteUtil.ByteConverter.MakeWord(reader.Sw2(), reader.Sw1());
         }
 
         internal long CopyPayload(byte[] payload) {
