@@ -27,8 +27,8 @@ namespace DorbeNex.Controls
       // it keeps the button colour instead of the text box's, and a small font keeps its "..." inside.
       this.ExpandButtonControl.BackColor = SystemColors.Control;
       this.ExpandButtonControl.Font = new Font(this.Font.FontFamily, 6f);
-      this.ExpandButtonControl.Click += (sender, e) => this.ExClick?.Invoke((object) this, e);
-      this.Controls.Add((Control) this.ExpandButtonControl);
+      this.ExpandButtonControl.Click += (sender, e) => this.ExClick?.Invoke(this, e);
+      this.Controls.Add(this.ExpandButtonControl);
       this.ExpandButton = ButtonTextBox.ExpandButtonStyle.text;
     }
 
@@ -46,7 +46,7 @@ namespace DorbeNex.Controls
         this.ExpandStyle = value;
         this.ExpandButtonControl.Visible = value != ButtonTextBox.ExpandButtonStyle.none;
         this.ExpandButtonControl.Text = value == ButtonTextBox.ExpandButtonStyle.text ? "..." : "";
-        this.ExpandButtonControl.Image = value == ButtonTextBox.ExpandButtonStyle.image ? (Image) DorbeNex.Controls.T.ImageResources.MenuIcon : (Image) null;
+        this.ExpandButtonControl.Image = value == ButtonTextBox.ExpandButtonStyle.image ? DorbeNex.Controls.T.ImageResources.MenuIcon : null;
       }
     }
 

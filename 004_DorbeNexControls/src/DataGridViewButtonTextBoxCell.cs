@@ -14,7 +14,7 @@ namespace DorbeNex.Controls
     /// <summary>
     /// New rows start with an empty string, not null, matching the string ValueType.
     /// </summary>
-    public override object DefaultNewRowValue => (object) "";
+    public override object DefaultNewRowValue => "";
 
     /// <summary>
     /// The grid's editing control is this cell's own; the base would put a plain TextBox in.

@@ -10,7 +10,7 @@ namespace DorbeNex.Controls
 
     public object EditingControlFormattedValue
     {
-      get => (object) this.Text;
+      get => this.Text;
       set => this.Text = value as string;
     }
 
@@ -70,7 +70,7 @@ namespace DorbeNex.Controls
 
     public object EditingControlFormattedValue
     {
-      get => (object) this.Text;
+      get => this.Text;
       set => this.SelectedIndex = this.FindStringExact(value as string);
     }
 
@@ -116,7 +116,7 @@ namespace DorbeNex.Controls
   public class DataGridViewMComboBoxColumn : DataGridViewColumn
   {
     public DataGridViewMComboBoxColumn()
-      : base((DataGridViewCell) new DataGridViewMComboBoxCell())
+      : base(new DataGridViewMComboBoxCell())
     {
     }
 

@@ -20,7 +20,7 @@ namespace DorbeNex.Controls
       get
       {
         DataGridViewMComboBoxColumn owningColumn = this.OwningColumn as DataGridViewMComboBoxColumn;
-        return owningColumn == null || owningColumn.Items.Count == 0 ? (object) null : (object) owningColumn.Items[0];
+        return owningColumn == null || owningColumn.Items.Count == 0 ? null : owningColumn.Items[0];
       }
     }
 
@@ -47,7 +47,7 @@ namespace DorbeNex.Controls
     public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
     {
       DataGridViewMComboBoxColumn owningColumn = this.OwningColumn as DataGridViewMComboBoxColumn;
-      return (object) owningColumn?.Items.Find(item => item.Text == formattedValue as string);
+      return owningColumn?.Items.Find(item => item.Text == formattedValue as string);
     }
   }
 }

@@ -23,21 +23,21 @@ namespace DorbeNex.Controls
       this.Items.Inserted += (index, value) =>
       {
         MTabStripItem item = (MTabStripItem) value;
-        this.Controls.Add((Control) item);
+        this.Controls.Add(item);
         this.SelectedItem = this.selectedItem ?? item;
       };
       this.Items.Removed += (index, value) =>
       {
         this.Controls.Remove((Control) value);
         if (value == this.selectedItem)
-          this.SelectedItem = this.Items.Count > 0 ? this.Items[0] : (MTabStripItem) null;
+          this.SelectedItem = this.Items.Count > 0 ? this.Items[0] : null;
       };
       this.Items.Clearing += () =>
       {
         foreach (MTabStripItem item in this.Items)
-          this.Controls.Remove((Control) item);
+          this.Controls.Remove(item);
       };
-      this.Items.Cleared += () => this.SelectedItem = (MTabStripItem) null;
+      this.Items.Cleared += () => this.SelectedItem = null;
       this.Padding = new Padding(1, HeaderHeight, 1, 1);
       this.SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
     }
@@ -79,7 +79,7 @@ namespace DorbeNex.Controls
         Rectangle bounds = this.TabBounds(i);
         e.Graphics.FillRectangle(this.Items[i] == this.selectedItem ? SystemBrushes.Window : SystemBrushes.Control, bounds);
         e.Graphics.DrawRectangle(SystemPens.ControlDark, bounds.X, bounds.Y, bounds.Width - 1, bounds.Height - 1);
-        TextRenderer.DrawText((IDeviceContext) e.Graphics, this.Items[i].Title, this.Font, bounds, this.ForeColor);
+        TextRenderer.DrawText(e.Graphics, this.Items[i].Title, this.Font, bounds, this.ForeColor);
       }
     }
 
@@ -110,7 +110,7 @@ namespace DorbeNex.Controls
   {
     public MTabStripItem this[int index] => (MTabStripItem) this.List[index];
 
-    public int Add(MTabStripItem item) => this.List.Add((object) item);
+    public int Add(MTabStripItem item) => this.List.Add(item);
   }
 
   public class TabStripItemClosingEventArgs : EventArgs

@@ -15,7 +15,7 @@ namespace DorbeNex.Controls.Design
     {
       // Returning the strip's Items lets the designer copy and delete the pages together with the
       // strip.
-      get => (ICollection) this.Control.Items;
+      get => this.Control.Items;
     }
 
     /// <summary>
