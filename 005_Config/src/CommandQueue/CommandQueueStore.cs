@@ -24,7 +24,7 @@ namespace CommandQueue {
 
         private static readonly Queue<LogCode> codes = new Queue<LogCode>();
 
-        internal static void ProcessCommand(LogCode code) {
+        internal static void Log(LogCode code) {
             lock (codes) {
                 codes.Enqueue(code);
             }

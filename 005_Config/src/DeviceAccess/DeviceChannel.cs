@@ -87,7 +87,7 @@ namespace DeviceAccess
             if (deviceHandle == HidDeviceInterop.NativeMethods.InvalidHandle)
             {
                 status = AccessMode.None;
-                CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.OpenFailed);
+                CommandQueue.CommandQueueStore.Log(CommandQueue.LogCode.OpenFailed);
                 return 1;
             }
 
@@ -119,7 +119,7 @@ namespace DeviceAccess
             }
 
             status = AccessMode.ReadWrite;
-            CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.Success);
+            CommandQueue.CommandQueueStore.Log(CommandQueue.LogCode.Success);
             return 0;
         }
 
@@ -145,7 +145,7 @@ namespace DeviceAccess
         {
             if (0 != EnsureOpen())
             {
-                CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.DeviceNotOpen);
+                CommandQueue.CommandQueueStore.Log(CommandQueue.LogCode.DeviceNotOpen);
                 return 1;
             }
 
@@ -158,7 +158,7 @@ namespace DeviceAccess
 
             if (HidDeviceInterop.NativeMethods.ErrorState == HidDeviceInterop.NativeMethods.HidD_GetFeature(deviceHandle, buf, DataLength))
             {
-                CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.GetFeatureFailed);
+                CommandQueue.CommandQueueStore.Log(CommandQueue.LogCode.GetFeatureFailed);
                 return 2;
             }
 
@@ -167,7 +167,7 @@ namespace DeviceAccess
                 data[i] = buf[i + 1];
             }
             Array.Resize<byte>(ref data, (int)DataLength - 1);
-            CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.Success);
+            CommandQueue.CommandQueueStore.Log(CommandQueue.LogCode.Success);
             return 0;
         }
 
@@ -179,7 +179,7 @@ namespace DeviceAccess
         {
             if (0 != EnsureOpen())
             {
-                CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.DeviceNotOpen);
+                CommandQueue.CommandQueueStore.Log(CommandQueue.LogCode.DeviceNotOpen);
                 return 1;
             }
             byte[] buffer = new byte[256];
@@ -195,11 +195,11 @@ namespace DeviceAccess
             }
             if (HidDeviceInterop.NativeMethods.ErrorState == HidDeviceInterop.NativeMethods.HidD_SetFeature(deviceHandle, buffer, DataLength))
             {
-                CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.SetFeatureFailed);
+                CommandQueue.CommandQueueStore.Log(CommandQueue.LogCode.SetFeatureFailed);
                 return 2;
             }
 
-            CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.Success);
+            CommandQueue.CommandQueueStore.Log(CommandQueue.LogCode.Success);
             return 0;
         }
 
@@ -211,7 +211,7 @@ namespace DeviceAccess
         {
             if (0 != EnsureOpen())
             {
-                CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.DeviceNotOpen);
+                CommandQueue.CommandQueueStore.Log(CommandQueue.LogCode.DeviceNotOpen);
                 return 1;
             }
             int lpBytesReturned = 0;
@@ -239,13 +239,13 @@ namespace DeviceAccess
                         // Cancels the pending read before the unmanaged buffers are freed below.
                         Native.NativeMethods.CancelIo(deviceHandle);
                         returned = 1;
-                        CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.ReadTimeout);
+                        CommandQueue.CommandQueueStore.Log(CommandQueue.LogCode.ReadTimeout);
                         break;
 
                     default:
                         Native.NativeMethods.CancelIo(deviceHandle);
                         returned = 2;
-                        CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.ReadFailed);
+                        CommandQueue.CommandQueueStore.Log(CommandQueue.LogCode.ReadFailed);
                         break;
                 }
             }
@@ -261,7 +261,7 @@ namespace DeviceAccess
             System.Runtime.InteropServices.Marshal.FreeHGlobal(lpInBuffer);
             System.Runtime.InteropServices.Marshal.FreeHGlobal(lpOverlapped);
             if (returned == 0)
-                CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.Success);
+                CommandQueue.CommandQueueStore.Log(CommandQueue.LogCode.Success);
             return returned;
         }
 
@@ -273,7 +273,7 @@ namespace DeviceAccess
         {
             if (0 != EnsureOpen())
             {
-                CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.DeviceNotOpen);
+                CommandQueue.CommandQueueStore.Log(CommandQueue.LogCode.DeviceNotOpen);
                 return 1;
             }
             byte[] outputBuffer = new byte[OutputLength];
@@ -282,11 +282,11 @@ namespace DeviceAccess
             int bytesWritten = 0;
             if (!Native.NativeMethods.WriteFile(deviceHandle, outputBuffer, outputBuffer.Length, ref bytesWritten, IntPtr.Zero))
             {
-                CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.WriteFailed);
+                CommandQueue.CommandQueueStore.Log(CommandQueue.LogCode.WriteFailed);
                 return 1;
             }
 
-            CommandQueue.CommandQueueStore.ProcessCommand(CommandQueue.LogCode.Success);
+            CommandQueue.CommandQueueStore.Log(CommandQueue.LogCode.Success);
             return 0;
         }
 

@@ -76,11 +76,11 @@ namespace DeviceIo {
             DeviceChannel channel = FindChannel(deviceId);
 
             if (null == channel) {
-                CommandQueueStore.ProcessCommand(LogCode.DeviceNotFound);
+                CommandQueueStore.Log(LogCode.DeviceNotFound);
                 return 1;
             }
             if (0 != channel.SendData(request)) {
-                CommandQueueStore.ProcessCommand(LogCode.SendFailed);
+                CommandQueueStore.Log(LogCode.SendFailed);
                 return 1;
             }
 
@@ -90,11 +90,11 @@ namespace DeviceIo {
             }
 
             if (0 != channel.ReceiveData(ref response)) {
-                CommandQueueStore.ProcessCommand(LogCode.ReceiveFailed);
+                CommandQueueStore.Log(LogCode.ReceiveFailed);
                 return 2;
             }
 
-            CommandQueueStore.ProcessCommand(LogCode.Success);
+            CommandQueueStore.Log(LogCode.Success);
             return 0;
         }
 
@@ -103,21 +103,21 @@ namespace DeviceIo {
 
             if (null == channel) {
                 // Device not found, Please check !
-                CommandQueueStore.ProcessCommand(LogCode.DeviceNotFound);
+                CommandQueueStore.Log(LogCode.DeviceNotFound);
                 return 1;
             }
 
             if (0 != channel.WriteBuffer(buffer, timeout)) {
-                CommandQueueStore.ProcessCommand(LogCode.WriteBufferFailed);
+                CommandQueueStore.Log(LogCode.WriteBufferFailed);
                 return 2;
             }
 
             if (0 != channel.ExecuteCommand(response, timeout)) {
-                CommandQueueStore.ProcessCommand(LogCode.ExecuteCommandFailed);
+                CommandQueueStore.Log(LogCode.ExecuteCommandFailed);
                 return 3;
             }
 
-            CommandQueueStore.ProcessCommand(LogCode.Success);
+            CommandQueueStore.Log(LogCode.Success);
             return 0;
         }
 
