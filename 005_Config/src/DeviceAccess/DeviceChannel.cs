@@ -256,12 +256,11 @@ namespace DeviceAccess
                 byte[] buftmp = new byte[lpBytesReturned + 1];
                 System.Runtime.InteropServices.Marshal.Copy(lpInBuffer, buftmp, 0, lpBytesReturned);
                 System.Array.Copy(buftmp, 1, data, 0, (int)InputLength - 1);
+                CommandQueue.CommandQueueStore.Log(CommandQueue.LogCode.Success);
             }
 
             System.Runtime.InteropServices.Marshal.FreeHGlobal(lpInBuffer);
             System.Runtime.InteropServices.Marshal.FreeHGlobal(lpOverlapped);
-            if (returned == 0)
-                CommandQueue.CommandQueueStore.Log(CommandQueue.LogCode.Success);
             return returned;
         }
 
